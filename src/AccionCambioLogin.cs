@@ -1,0 +1,3 @@
+namespace Modulo_GestionTrabajadores
+{
+}
