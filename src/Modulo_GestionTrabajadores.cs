@@ -5,7 +5,7 @@ using System.Drawing;
 namespace Modulo_GestionTrabajadores
 {
     //Clase modulo
-    public class Modulo_GestionTrabajadores : PGNucleo.PGModulo
+    public partial class Modulo_GestionTrabajadores : PGNucleo.PGModulo
     {
         // Atributos:
         #region Atributos

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace BD
+{
+    public partial class BDDataContext
+    {
+        /// <summary>
+        /// Deja el borrado de la fila pendiente. Una fila nueva que el contexto aún no sigue no
+        /// está en la base de datos: basta con soltarla, y devuelve false.
+        /// </summary>
+        internal bool Borrar<T>(T fila) where T : class
+        {
+            if (fila == null || GetTable<T>().GetOriginalEntityState(fila) == null)
+                return false;
+            GetTable<T>().DeleteOnSubmit(fila);
+            return true;
+        }
+
+        internal void BorrarTodas<T>(IEnumerable<T> filas) where T : class
+        {
+            foreach (T f in filas.ToList())
+                Borrar(f);
+        }
+    }
+}

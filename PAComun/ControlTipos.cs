@@ -1,0 +1,43 @@
+using System.Linq;
+
+namespace PAComun
+{
+    /// <summary>Los tipos con nombre del módulo IDModulo. Los tipos del sistema (ID negativo) sólo se cambian con PermiteEditarIdsSistema.</summary>
+    public class ControlTipos : ControlListaNombres
+    {
+        public int? IDModulo { get; set; }
+        public bool PermiteEditarIdsSistema { get; set; }
+
+        internal override IQueryable<IElementoConNombre> Consulta()
+        {
+            return _DC.GetTable<TipoBD>().Where(t => t.IDModulo == IDModulo);
+        }
+
+        internal override IElementoConNombre Nuevo(string nombre)
+        {
+            TipoBD tipo = new TipoBD { IDModulo = IDModulo, Nombre = nombre };
+            _DC.GetTable<TipoBD>().InsertOnSubmit(tipo);
+            return tipo;
+        }
+
+        internal override bool Editable(IElementoConNombre e)
+        {
+            return PermiteEditarIdsSistema || e.ID >= 0;
+        }
+
+        public void LeerDatosDeBD()
+        {
+            LeerDeBD();
+        }
+
+        public void EscribirDatosEnControles()
+        {
+            Rellenar();
+        }
+
+        public void GuardarDatosEnBD()
+        {
+            Guardar();
+        }
+    }
+}

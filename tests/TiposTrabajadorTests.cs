@@ -1,0 +1,145 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BD;
+using Modulo_GestionTrabajadores.Ventanas;
+using PAComun.Clases.Areas.NewSistemaCodificaciones.AgendaTelefonica.PAAgenda;
+using PAComun.Controles.ControlPermisos;
+using PGNucleo;
+using Xunit;
+
+namespace Modulo_GestionTrabajadores.Tests
+{
+    /// <summary>Job 4: los tipos de trabajador en FConfigTiposTrabajador (cargar, escribir, cambios del usuario, validar, leer, guardar).</summary>
+    public class TiposTrabajadorTests : IClassFixture<Entorno>
+    {
+        readonly Entorno E;
+
+        public TiposTrabajadorTests(Entorno entorno)
+        {
+            E = entorno;
+            E.Sesion(1);
+        }
+
+        static T Buscar<T>(Control padre, string nombre) where T : Control { return (T)padre.Controls.Find(nombre, true).First(); }
+
+        /// <summary>El clic del usuario en una casilla de la rejilla.</summary>
+        static void Clic(DataGridView rejilla, int columna, int fila)
+        {
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(rejilla, new object[] { new DataGridViewCellEventArgs(columna, fila) });
+        }
+
+        /// <summary>La ventana del tipo de trabajador de esa categoría (0 Dirección, 1 Profesor, 2 Administración, 3 Cuidador).</summary>
+        static FTipoTrabajador Tipo(FConfigTiposTrabajador v, int categoria)
+        {
+            return v.Categorias[categoria].Panel.Controls.OfType<FTipoTrabajador>().Single();
+        }
+
+        /// <summary>
+        /// Abre el apartado 1003 (Cargar y EscribirDatosEnControles) y guarda una vez: el primer guardado deja escrita la
+        /// luz de presencia de cada tipo (la -15), que las filas de partida no marcan.
+        /// </summary>
+        FConfigTiposTrabajador Abrir()
+        {
+            var v = (FConfigTiposTrabajador)E.AbrirApartado(1003);
+            Guardar(v);
+            return v;
+        }
+
+        /// <summary>ValidarControles, LeerDatosDeControles y Guardar; devuelve el tipo de cada evento escrito (lo que sigue a "Tipo=").</summary>
+        static List<string> Guardar(FConfigTiposTrabajador v)
+        {
+            Assert.True(v.ValidarControles());
+            v.LeerDatosDeControles();
+            return Entorno.Eventos(v.Guardar).Select(e => e.Substring(e.IndexOf("Tipo=") + 5).Split(';')[0]).ToList();
+        }
+
+        [Fact]
+        public void UnPermisoDelTerminalYUnaPosicionDelMenuSeGuardanYUnPermisoRepetidoSeRechaza()
+        {
+            var v = Abrir();
+            Assert.Equal(new[] { "Dirección", "Profesor", "Administración", "Cuidador" }, v.Categorias.Select(c => c.Titulo));
+            Assert.Empty(Guardar(v));
+
+            FTipoTrabajador t = Tipo(v, 0);
+            var lista = Buscar<DataGridView>(Buscar<ControlListaPermisos>(t, "_ControlPermisosEnTerminal"), "_Grid");
+            var menu = Buscar<DataGridView>(t, "_DGVMenuPermisosTerminal");
+            menu.Rows[0].Selected = true;
+            int fila = lista.Rows.Cast<DataGridViewRow>().First(f => ((ElementoConPermisos)f.Tag).IDElemento == -3).Index;
+            Clic(lista, 1, fila);
+            Assert.Equal(true, lista.Rows[fila].Cells[1].Value);
+            menu.Rows[0].Cells[1].Value = -3;
+            Assert.Equal(new[] { "ConfigPermisosTerminalQueHabilitanEsconden" }, Guardar(v));
+            using (var dc = new BDDataContext())
+            {
+                Assert.True(dc.SBA_PantallaTactilPermiso_TipoTrabajadors.Single(p => p.IDTipoTrabajador == 1 && p.IDTipoPermisoPantallaTactil == -3).Activo);
+                Assert.Equal(-3, dc.SBA_PantallaTactil_PosicionMenus.Single(p => p.IDTipoTrabajador == 1 && p.Posicion == 1).IDPantallaTactilTipoPermiso);
+                Assert.False(dc.SBA_PantallaTactilPermiso_TipoTrabajadors.Single(p => p.IDTipoTrabajador == 2 && p.IDTipoPermisoPantallaTactil == -3).Activo);
+            }
+            Assert.Empty(Guardar(v));
+
+            menu.Rows[1].Cells[1].Value = -3;
+            Assert.False(v.ValidarControles());
+            Assert.Equal("Dirección: No se puede seleccionar la misma opción de menú (Residentes) en la misma ventana", Assert.Single(E.Mensajes).Mensaje);
+            v.Close();
+            using (var dc = new BDDataContext())
+                Assert.False(dc.SBA_PantallaTactil_PosicionMenus.Any(p => p.IDTipoTrabajador == 1 && p.Posicion == 2));
+        }
+
+        [Fact]
+        public void UnMenuDeConsolaApagadoApagaSusPermisosAvanzados()
+        {
+            var v = Abrir();
+            var consola = Buscar<DataGridView>(Tipo(v, 1), "_DGVMenusConsola");
+            int columna = consola.Columns["_C_Consola_Permiso"].Index;
+            int fila = consola.Rows.Cast<DataGridViewRow>().First(f => (int)f.Tag == 1).Index;
+            foreach (bool activo in new[] { true, false })
+            {
+                Clic(consola, columna, fila);
+                Assert.Equal(new[] { "ConfigPermisosConsolaQueHabilitanEsconden" }, Guardar(v));
+                using (var dc = new BDDataContext())
+                {
+                    Assert.Equal(activo, dc.SBA_Consola_Menu_TipoTrabajadors.Single(m => m.IDMenu == 1 && m.IDTipoTrabajador == 2).Permiso);
+                    var avanzados = dc.SBA_Consola_TipoPermiso_TipoTrabajadors.Where(p => p.IDTipoTrabajador == 2 && p.SBA_Consola_TipoPermiso.IDMenu == 1).ToList();
+                    Assert.Equal(2, avanzados.Count);
+                    Assert.All(avanzados, p => Assert.Equal(activo, p.Permiso));
+                }
+            }
+            v.Close();
+        }
+
+        [Fact]
+        public void UnTelefonoMarcadoVisibleParaUnTipoSeGuarda()
+        {
+            using (var dc = new BDDataContext())
+                dc.ExecuteCommand("INSERT INTO PAC_AgendaTelefono (Telefono, Nombre) VALUES ({0}, {1})", "900100200", "Recepción");
+            var v = Abrir();
+            FTipoTrabajador t = Tipo(v, 3);
+            var agenda = Buscar<DataGridView>(t, "_DGVAgenda");
+            DataGridViewRow fila = agenda.Rows.Cast<DataGridViewRow>().Single(f => (string)f.Cells[1].Value == "Recepción");
+            agenda.CurrentCell = fila.Cells[0];
+            fila.Selected = true;
+            E.Responder = f =>
+            {
+                var gc = (GestorClase)((PGDialogoModal)f).Control;
+                Assert.Equal("900100200", gc["Telefono"].Valor);
+                gc["Visible"].Valor = true;
+                return DialogResult.OK;
+            };
+            Buscar<PGControlPanelGestion>(t, "_PanelAgenda").Controls.OfType<ToolStrip>().Single().Items["BotonEditar"].PerformClick();
+            Assert.Equal(true, fila.Cells[2].Value);
+            Assert.Equal(new[] { "TiposTrabajador" }, Guardar(v));
+            Assert.Empty(Guardar(v));
+            v.Close();
+            using (var dc = new BDDataContext())
+            {
+                var telefono = PAAgendaTipoTrabajador.DeBD(dc, dc.SBA_TipoTrabajadors.Single(x => x.ID == 4)).ListaTelefonos.Single(x => x.Nombre == "Recepción");
+                Assert.True(telefono.Visible);
+                Assert.False(telefono.Favorito);
+                Assert.False(PAAgendaTipoTrabajador.DeBD(dc, dc.SBA_TipoTrabajadors.Single(x => x.ID == 1)).ListaTelefonos.Single(x => x.Nombre == "Recepción").Visible);
+            }
+        }
+    }
+}
