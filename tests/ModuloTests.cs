@@ -22,6 +22,10 @@ namespace Modulo_GestionTrabajadores.Tests
             Assert.Equal(new[] { typeof(FGrupoTrabajadores), typeof(FEntidad_Trabajadores), typeof(FConfigTiposTrabajador), typeof(FConfiguracion) },
                 apartados.Select(a => a.ClaseFormulario));
 
+            var vistas = modulo.VistasInforme.ToList();
+            Assert.Equal(new[] { 1002, 1003, 1004, 1005, 1006, 1007 }, vistas.Select(v => v.ID));
+            Assert.All(vistas, v => Assert.NotEmpty(v.ConfigBuscador.CamposResultado));
+
             var cultura = Thread.CurrentThread.CurrentCulture;
             try
             {

@@ -120,6 +120,33 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteDataGridView StateCommon { get; } = new PaletteDataGridView();
         protected override DataGridViewRowCollection CreateRowsInstance() { return new FilasKrypton(this); }
         public new FilasKrypton Rows { get { return (FilasKrypton)base.Rows; } }
+
+        // Mono lanza CellMouseClick antes de que al soltar el botón cambie la casilla; como en Windows, aquí llega después.
+        bool _EnClic;
+        DataGridViewCellMouseEventArgs _Clic;
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            _EnClic = true;
+            try { base.OnMouseClick(e); }
+            finally { _EnClic = false; }
+        }
+
+        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            if (_EnClic)
+                _Clic = e;
+            else
+                base.OnCellMouseClick(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            DataGridViewCellMouseEventArgs c = _Clic;
+            _Clic = null;
+            if (c != null)
+                base.OnCellMouseClick(c);
+        }
     }
 
     /// <summary>Mono's GetLastRow(None) finds no row; as on Windows, None here takes every row.</summary>
@@ -138,6 +165,17 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonDataGridViewCheckBoxColumn : DataGridViewCheckBoxColumn
     {
+        public KryptonDataGridViewCheckBoxColumn() { CellTemplate = new Celda(); }
+
+        // Mono guarda el bool de una casilla de dos estados; como en Windows, aquí guarda TrueValue / FalseValue si los hay.
+        class Celda : DataGridViewCheckBoxCell
+        {
+            public override object ParseFormattedValue(object valor, DataGridViewCellStyle estilo, TypeConverter conversorFormato, TypeConverter conversorValor)
+            {
+                object v = valor is bool b ? (b ? TrueValue : FalseValue) : null;
+                return v ?? base.ParseFormattedValue(valor, estilo, conversorFormato, conversorValor);
+            }
+        }
     }
 
     public class KryptonDataGridViewButtonColumn : DataGridViewButtonColumn

@@ -105,8 +105,8 @@ namespace PGNucleo
                 PGMessageBox.Error(ex.Message);
                 return false;
             }
-            Formulario.EscribirDatosEnControles();
-            RefrescarEstado();
+            // Como el host, vuelve a leer de la base de datos lo guardado.
+            Cargar(Entidad.ID.Value);
             return true;
         }
 
