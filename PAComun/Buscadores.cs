@@ -11,7 +11,7 @@ namespace PAComun
     {
         private const string ConsultaTrabajadores =
             "SELECT p.ID, p.NombreCompleto, p.Documento, td.ID AS IDTipoDocumento, td.Texto AS TipoDocumento, u.Login AS Usuario, p.PIN, i.Imagen, p.Activo AS Alta," +
-            " (SELECT group_concat(g.Nombre, ', ') FROM PGT_Usuario_Perfil up JOIN TRA_GrupoTrabajador g ON g.IDPerfil = up.IDPerfil WHERE up.IDUsuario = t.IDUsuario) AS Grupos" +
+            " (SELECT STRING_AGG(g.Nombre, ', ') FROM PGT_Usuario_Perfil up JOIN TRA_GrupoTrabajador g ON g.IDPerfil = up.IDPerfil WHERE up.IDUsuario = t.IDUsuario) AS Grupos" +
             " FROM TRA_Trabajador t JOIN PAC_Persona p ON p.ID = t.IDPersona JOIN PGT_Usuario u ON u.ID = t.IDUsuario" +
             " LEFT JOIN PAC_TipoDocumento td ON td.ID = p.IDTipoDocumento LEFT JOIN PAC_Imagen i ON i.ID = p.IDImagen";
 

@@ -76,12 +76,13 @@ namespace SqlServer
 
         /// <summary>
         /// Pasa a SQLite lo que LINQ to SQL escribe para SQL Server: TOP (n) como LIMIT n y la
-        /// lectura de la identidad tras un INSERT como last_insert_rowid().
+        /// lectura de la identidad tras un INSERT como last_insert_rowid(); STRING_AGG es group_concat.
         /// </summary>
         public static string Traducir(string sql)
         {
             if (sql == null) return null;
             sql = Regex.Replace(sql, @"\s*SELECT CONVERT\(\w+,\s*SCOPE_IDENTITY\(\)\)", ";\nSELECT last_insert_rowid()", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bSTRING_AGG\(", "group_concat(", RegexOptions.IgnoreCase);
             return Top(sql);
         }
 
