@@ -39,17 +39,10 @@ namespace BD
         public Table<PAC_Persona> PAC_Personas { get { return GetTable<PAC_Persona>(); } }
         public Table<PAC_TipoDocumento> PAC_TipoDocumentos { get { return GetTable<PAC_TipoDocumento>(); } }
         public Table<PAC_TiposPermisoEspecial> PAC_TiposPermisoEspecials { get { return GetTable<PAC_TiposPermisoEspecial>(); } }
-        public Table<PAC_PermisoEspecial_Perfil> PAC_PermisoEspecial_Perfils { get { return GetTable<PAC_PermisoEspecial_Perfil>(); } }
-        public Table<REC_Recurso> REC_Recursos { get { return GetTable<REC_Recurso>(); } }
         public Table<PGT_Usuario> PGT_Usuarios { get { return GetTable<PGT_Usuario>(); } }
         public Table<PGT_Usuario_Perfil> PGT_Usuario_Perfils { get { return GetTable<PGT_Usuario_Perfil>(); } }
         public Table<PGT_Perfil> PGT_Perfils { get { return GetTable<PGT_Perfil>(); } }
-        public Table<PGT_Permiso_Perfil_Apartado> PGT_Permiso_Perfil_Apartados { get { return GetTable<PGT_Permiso_Perfil_Apartado>(); } }
-        public Table<PGT_Permiso_Perfil_Informe> PGT_Permiso_Perfil_Informes { get { return GetTable<PGT_Permiso_Perfil_Informe>(); } }
         public Table<PGT_PermisosMulticentro_Perfil> PGT_PermisosMulticentro_Perfils { get { return GetTable<PGT_PermisosMulticentro_Perfil>(); } }
-        public Table<PGT_Seccion> PGT_Seccions { get { return GetTable<PGT_Seccion>(); } }
-        public Table<PGT_Modulo> PGT_Modulos { get { return GetTable<PGT_Modulo>(); } }
-        public Table<PGT_Apartado> PGT_Apartados { get { return GetTable<PGT_Apartado>(); } }
         public Table<PGT_TipoPermiso> PGT_TipoPermisos { get { return GetTable<PGT_TipoPermiso>(); } }
         public Table<PGT_Informe> PGT_Informes { get { return GetTable<PGT_Informe>(); } }
         public Table<PGT_Vista> PGT_Vistas { get { return GetTable<PGT_Vista>(); } }
@@ -60,11 +53,6 @@ namespace BD
         public Table<SBA_Consola_Menu> SBA_Consola_Menus { get { return GetTable<SBA_Consola_Menu>(); } }
         public Table<SBA_Consola_Menu_TipoTrabajador> SBA_Consola_Menu_TipoTrabajadors { get { return GetTable<SBA_Consola_Menu_TipoTrabajador>(); } }
         public Table<SBA_Consola_TipoPermiso_TipoTrabajador> SBA_Consola_TipoPermiso_TipoTrabajadors { get { return GetTable<SBA_Consola_TipoPermiso_TipoTrabajador>(); } }
-    }
-
-    public partial class PAC_Persona
-    {
-        public string Apellidos { get { return ((Apellido1 ?? "") + " " + (Apellido2 ?? "")).Trim(); } }
     }
 
     public partial class SBA_TipoTrabajador

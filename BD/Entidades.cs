@@ -129,7 +129,6 @@ namespace BD
     public partial class TRA_GrupoTrabajador
     {
         private EntityRef<PGT_Perfil> _PGT_Perfil;
-        private EntityRef<SBA_TipoTrabajador> _SBA_TipoTrabajador;
         private EntitySet<TRA_PuestoTrabajo> _TRA_PuestoTrabajos;
         public TRA_GrupoTrabajador()
         {
@@ -144,8 +143,6 @@ namespace BD
         [Column] public bool EsSupervisorGlobal { get; set; }
         [Association(Storage = "_PGT_Perfil", ThisKey = "IDPerfil", IsForeignKey = true)]
         public PGT_Perfil PGT_Perfil { get => _PGT_Perfil.Entity; set { if (Relacion.Poner(ref _PGT_Perfil, this, value, p => p.TRA_GrupoTrabajadors)) IDPerfil = value?.ID ?? 0; } }
-        [Association(Storage = "_SBA_TipoTrabajador", ThisKey = "IDTipoTrabajador", IsForeignKey = true)]
-        public SBA_TipoTrabajador SBA_TipoTrabajador { get => _SBA_TipoTrabajador.Entity; set { if (Relacion.Poner(ref _SBA_TipoTrabajador, this, value, null)) IDTipoTrabajador = value?.ID; } }
         [Association(Storage = "_TRA_PuestoTrabajos", OtherKey = "IDGrupoTrabajador")]
         public EntitySet<TRA_PuestoTrabajo> TRA_PuestoTrabajos { get => _TRA_PuestoTrabajos; set => _TRA_PuestoTrabajos.Assign(value); }
     }
@@ -189,32 +186,20 @@ namespace BD
     [Table]
     public partial class PGT_Seccion
     {
-        private EntitySet<PGT_Modulo> _PGT_Modulos;
-        public PGT_Seccion()
-        {
-            _PGT_Modulos = new EntitySet<PGT_Modulo>(x => x.PGT_Seccion = this, x => x.PGT_Seccion = null);
-        }
+        private EntitySet<PGT_Modulo> _PGT_Modulos = new EntitySet<PGT_Modulo>();
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public string Nombre { get; set; }
         [Association(Storage = "_PGT_Modulos", OtherKey = "IDSeccion")]
         public EntitySet<PGT_Modulo> PGT_Modulos { get => _PGT_Modulos; set => _PGT_Modulos.Assign(value); }
     }
 
+    // Sólo para el LoadWith del módulo: nada más la consulta.
     [Table]
     public partial class PGT_Modulo
     {
-        private EntityRef<PGT_Seccion> _PGT_Seccion;
-        private EntitySet<PGT_Apartado> _PGT_Apartados;
-        public PGT_Modulo()
-        {
-            _PGT_Apartados = new EntitySet<PGT_Apartado>(x => x.PGT_Modulo = this, x => x.PGT_Modulo = null);
-        }
+        private EntitySet<PGT_Apartado> _PGT_Apartados = new EntitySet<PGT_Apartado>();
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public int IDSeccion { get; set; }
-        [Column] public string Nombre { get; set; }
-        [Column] public string Descripcion { get; set; }
-        [Association(Storage = "_PGT_Seccion", ThisKey = "IDSeccion", IsForeignKey = true)]
-        public PGT_Seccion PGT_Seccion { get => _PGT_Seccion.Entity; set { if (Relacion.Poner(ref _PGT_Seccion, this, value, p => p.PGT_Modulos)) IDSeccion = value?.ID ?? 0; } }
         [Association(Storage = "_PGT_Apartados", OtherKey = "IDModulo")]
         public EntitySet<PGT_Apartado> PGT_Apartados { get => _PGT_Apartados; set => _PGT_Apartados.Assign(value); }
     }
@@ -222,13 +207,8 @@ namespace BD
     [Table]
     public partial class PGT_Apartado
     {
-        private EntityRef<PGT_Modulo> _PGT_Modulo;
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public int IDModulo { get; set; }
-        [Column] public string Nombre { get; set; }
-        [Column] public string Descripcion { get; set; }
-        [Association(Storage = "_PGT_Modulo", ThisKey = "IDModulo", IsForeignKey = true)]
-        public PGT_Modulo PGT_Modulo { get => _PGT_Modulo.Entity; set { if (Relacion.Poner(ref _PGT_Modulo, this, value, p => p.PGT_Apartados)) IDModulo = value?.ID ?? 0; } }
     }
 
     [Table]
@@ -242,7 +222,6 @@ namespace BD
     public partial class PGT_Permiso_Perfil_Apartado
     {
         private EntityRef<PGT_Perfil> _PGT_Perfil;
-        private EntityRef<PGT_Apartado> _PGT_Apartado;
         private EntityRef<PGT_TipoPermiso> _PGT_TipoPermiso;
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
         [Column] public int IDPerfil { get; set; }
@@ -250,8 +229,6 @@ namespace BD
         [Column] public int IDTipoPermiso { get; set; }
         [Association(Storage = "_PGT_Perfil", ThisKey = "IDPerfil", IsForeignKey = true)]
         public PGT_Perfil PGT_Perfil { get => _PGT_Perfil.Entity; set { if (Relacion.Poner(ref _PGT_Perfil, this, value, p => p.PGT_Permiso_Perfil_Apartados)) IDPerfil = value?.ID ?? 0; } }
-        [Association(Storage = "_PGT_Apartado", ThisKey = "IDApartado", IsForeignKey = true)]
-        public PGT_Apartado PGT_Apartado { get => _PGT_Apartado.Entity; set { if (Relacion.Poner(ref _PGT_Apartado, this, value, null)) IDApartado = value?.ID ?? 0; } }
         [Association(Storage = "_PGT_TipoPermiso", ThisKey = "IDTipoPermiso", IsForeignKey = true)]
         public PGT_TipoPermiso PGT_TipoPermiso { get => _PGT_TipoPermiso.Entity; set { if (Relacion.Poner(ref _PGT_TipoPermiso, this, value, null)) IDTipoPermiso = value?.ID ?? 0; } }
     }
@@ -260,7 +237,6 @@ namespace BD
     public partial class PGT_Vista
     {
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
-        [Column] public string Nombre { get; set; }
         [Column(Name = "Configuracion")] public string ConfiguracionTexto { get; set; }
         public XElement Configuracion { get => ConfiguracionTexto == null ? null : XElement.Parse(ConfiguracionTexto); set => ConfiguracionTexto = value?.ToString(); }
     }
@@ -281,14 +257,11 @@ namespace BD
     public partial class PGT_Permiso_Perfil_Informe
     {
         private EntityRef<PGT_Perfil> _PGT_Perfil;
-        private EntityRef<PGT_Informe> _PGT_Informe;
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
         [Column] public int IDPerfil { get; set; }
         [Column] public int IDInforme { get; set; }
         [Association(Storage = "_PGT_Perfil", ThisKey = "IDPerfil", IsForeignKey = true)]
         public PGT_Perfil PGT_Perfil { get => _PGT_Perfil.Entity; set { if (Relacion.Poner(ref _PGT_Perfil, this, value, p => p.PGT_Permiso_Perfil_Informes)) IDPerfil = value?.ID ?? 0; } }
-        [Association(Storage = "_PGT_Informe", ThisKey = "IDInforme", IsForeignKey = true)]
-        public PGT_Informe PGT_Informe { get => _PGT_Informe.Entity; set { if (Relacion.Poner(ref _PGT_Informe, this, value, null)) IDInforme = value?.ID ?? 0; } }
     }
 
     [Table]
@@ -303,14 +276,11 @@ namespace BD
     public partial class PAC_PermisoEspecial_Perfil
     {
         private EntityRef<PGT_Perfil> _PGT_Perfil;
-        private EntityRef<PAC_TiposPermisoEspecial> _PAC_TiposPermisoEspecial;
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
         [Column] public int IDPerfil { get; set; }
         [Column] public int IDTipoPermisoEspecial { get; set; }
         [Association(Storage = "_PGT_Perfil", ThisKey = "IDPerfil", IsForeignKey = true)]
         public PGT_Perfil PGT_Perfil { get => _PGT_Perfil.Entity; set { if (Relacion.Poner(ref _PGT_Perfil, this, value, p => p.PAC_PermisoEspecial_Perfils)) IDPerfil = value?.ID ?? 0; } }
-        [Association(Storage = "_PAC_TiposPermisoEspecial", ThisKey = "IDTipoPermisoEspecial", IsForeignKey = true)]
-        public PAC_TiposPermisoEspecial PAC_TiposPermisoEspecial { get => _PAC_TiposPermisoEspecial.Entity; set { if (Relacion.Poner(ref _PAC_TiposPermisoEspecial, this, value, null)) IDTipoPermisoEspecial = value?.ID ?? 0; } }
     }
 
     [Table]
@@ -328,16 +298,18 @@ namespace BD
         [Column] public string Texto { get; set; }
     }
 
+    [Table]
+    public partial class PAC_Direccion
+    {
+        [Column(IsPrimaryKey = true)] public int ID { get; set; }
+    }
+
+    // Sólo para el LoadWith del módulo: nada las consulta y no tienen tabla.
     [Table(Name = "PAC_Pais")]
     public partial class PAC_Pai
     {
-        private EntitySet<PAC_Provincia> _PAC_Provincias;
-        public PAC_Pai()
-        {
-            _PAC_Provincias = new EntitySet<PAC_Provincia>(x => x.PAC_Pai = this, x => x.PAC_Pai = null);
-        }
+        private EntitySet<PAC_Provincia> _PAC_Provincias = new EntitySet<PAC_Provincia>();
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
-        [Column] public string Nombre { get; set; }
         [Association(Storage = "_PAC_Provincias", OtherKey = "IDPais")]
         public EntitySet<PAC_Provincia> PAC_Provincias { get => _PAC_Provincias; set => _PAC_Provincias.Assign(value); }
     }
@@ -345,23 +317,8 @@ namespace BD
     [Table]
     public partial class PAC_Provincia
     {
-        private EntityRef<PAC_Pai> _PAC_Pai;
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public int IDPais { get; set; }
-        [Column] public string Nombre { get; set; }
-        [Association(Storage = "_PAC_Pai", ThisKey = "IDPais", IsForeignKey = true)]
-        public PAC_Pai PAC_Pai { get => _PAC_Pai.Entity; set { if (Relacion.Poner(ref _PAC_Pai, this, value, p => p.PAC_Provincias)) IDPais = value?.ID ?? 0; } }
-    }
-
-    [Table]
-    public partial class PAC_Direccion
-    {
-        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
-        [Column] public string Direccion { get; set; }
-        [Column] public string CodigoPostal { get; set; }
-        [Column] public string Poblacion { get; set; }
-        [Column] public int? IDProvincia { get; set; }
-        [Column] public int? IDPais { get; set; }
     }
 
     [Table]
@@ -377,7 +334,6 @@ namespace BD
     {
         private EntityRef<PAC_Persona> _PAC_Persona;
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
-        [Column] public string Nombre { get; set; }
         [Column] public int IDTipoRecurso { get; set; }
         [Column] public int? IDPersona { get; set; }
         [Association(Storage = "_PAC_Persona", ThisKey = "IDPersona", IsForeignKey = true)]
@@ -387,11 +343,10 @@ namespace BD
     [Table]
     public partial class SBA_TipoTrabajador
     {
-        private EntitySet<SBA_PantallaTactilPermiso_TipoTrabajador> _SBA_PantallaTactilPermiso_TipoTrabajadors;
+        private EntitySet<SBA_PantallaTactilPermiso_TipoTrabajador> _SBA_PantallaTactilPermiso_TipoTrabajadors = new EntitySet<SBA_PantallaTactilPermiso_TipoTrabajador>();
         private EntitySet<SBA_PantallaTactil_PosicionMenu> _SBA_PantallaTactil_PosicionMenus;
         public SBA_TipoTrabajador()
         {
-            _SBA_PantallaTactilPermiso_TipoTrabajadors = new EntitySet<SBA_PantallaTactilPermiso_TipoTrabajador>(x => x.SBA_TipoTrabajador = this, x => x.SBA_TipoTrabajador = null);
             _SBA_PantallaTactil_PosicionMenus = new EntitySet<SBA_PantallaTactil_PosicionMenu>(x => x.SBA_TipoTrabajador = this, x => x.SBA_TipoTrabajador = null);
         }
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
@@ -415,14 +370,11 @@ namespace BD
     [Table]
     public partial class SBA_PantallaTactilPermiso_TipoTrabajador
     {
-        private EntityRef<SBA_TipoTrabajador> _SBA_TipoTrabajador;
         private EntityRef<SBA_PantallaTactilTipoPermiso> _SBA_PantallaTactilTipoPermiso;
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
         [Column] public int IDTipoTrabajador { get; set; }
         [Column] public int IDTipoPermisoPantallaTactil { get; set; }
         [Column] public bool Activo { get; set; }
-        [Association(Storage = "_SBA_TipoTrabajador", ThisKey = "IDTipoTrabajador", IsForeignKey = true)]
-        public SBA_TipoTrabajador SBA_TipoTrabajador { get => _SBA_TipoTrabajador.Entity; set { if (Relacion.Poner(ref _SBA_TipoTrabajador, this, value, p => p.SBA_PantallaTactilPermiso_TipoTrabajadors)) IDTipoTrabajador = value?.ID ?? 0; } }
         [Association(Storage = "_SBA_PantallaTactilTipoPermiso", ThisKey = "IDTipoPermisoPantallaTactil", IsForeignKey = true)]
         public SBA_PantallaTactilTipoPermiso SBA_PantallaTactilTipoPermiso { get => _SBA_PantallaTactilTipoPermiso.Entity; set { if (Relacion.Poner(ref _SBA_PantallaTactilTipoPermiso, this, value, null)) IDTipoPermisoPantallaTactil = value?.ID ?? 0; } }
     }
@@ -442,13 +394,8 @@ namespace BD
     [Table]
     public partial class SBA_Consola_Menu
     {
-        private EntitySet<SBA_Consola_Menu_TipoTrabajador> _SBA_Consola_Menu_TipoTrabajadors;
-        private EntitySet<SBA_Consola_TipoPermiso> _SBA_Consola_TipoPermisos;
-        public SBA_Consola_Menu()
-        {
-            _SBA_Consola_Menu_TipoTrabajadors = new EntitySet<SBA_Consola_Menu_TipoTrabajador>(x => x.SBA_Consola_Menu = this, x => x.SBA_Consola_Menu = null);
-            _SBA_Consola_TipoPermisos = new EntitySet<SBA_Consola_TipoPermiso>(x => x.SBA_Consola_Menu = this, x => x.SBA_Consola_Menu = null);
-        }
+        private EntitySet<SBA_Consola_Menu_TipoTrabajador> _SBA_Consola_Menu_TipoTrabajadors = new EntitySet<SBA_Consola_Menu_TipoTrabajador>();
+        private EntitySet<SBA_Consola_TipoPermiso> _SBA_Consola_TipoPermisos = new EntitySet<SBA_Consola_TipoPermiso>();
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public string Nombre { get; set; }
         [Association(Storage = "_SBA_Consola_Menu_TipoTrabajadors", OtherKey = "IDMenu")]
@@ -460,19 +407,15 @@ namespace BD
     [Table]
     public partial class SBA_Consola_Menu_TipoTrabajador
     {
-        private EntityRef<SBA_Consola_Menu> _SBA_Consola_Menu;
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
         [Column] public int IDMenu { get; set; }
         [Column] public int IDTipoTrabajador { get; set; }
         [Column] public bool Permiso { get; set; }
-        [Association(Storage = "_SBA_Consola_Menu", ThisKey = "IDMenu", IsForeignKey = true)]
-        public SBA_Consola_Menu SBA_Consola_Menu { get => _SBA_Consola_Menu.Entity; set { if (Relacion.Poner(ref _SBA_Consola_Menu, this, value, p => p.SBA_Consola_Menu_TipoTrabajadors)) IDMenu = value?.ID ?? 0; } }
     }
 
     [Table]
     public partial class SBA_Consola_TipoPermiso
     {
-        private EntityRef<SBA_Consola_Menu> _SBA_Consola_Menu;
         private EntitySet<SBA_Consola_TipoPermiso_TipoTrabajador> _SBA_Consola_TipoPermiso_TipoTrabajadors;
         public SBA_Consola_TipoPermiso()
         {
@@ -482,8 +425,6 @@ namespace BD
         [Column] public int IDMenu { get; set; }
         [Column] public string Nombre { get; set; }
         [Column] public string Descripcion { get; set; }
-        [Association(Storage = "_SBA_Consola_Menu", ThisKey = "IDMenu", IsForeignKey = true)]
-        public SBA_Consola_Menu SBA_Consola_Menu { get => _SBA_Consola_Menu.Entity; set { if (Relacion.Poner(ref _SBA_Consola_Menu, this, value, p => p.SBA_Consola_TipoPermisos)) IDMenu = value?.ID ?? 0; } }
         [Association(Storage = "_SBA_Consola_TipoPermiso_TipoTrabajadors", OtherKey = "IDTipoPermisoConsola")]
         public EntitySet<SBA_Consola_TipoPermiso_TipoTrabajador> SBA_Consola_TipoPermiso_TipoTrabajadors { get => _SBA_Consola_TipoPermiso_TipoTrabajadors; set => _SBA_Consola_TipoPermiso_TipoTrabajadors.Assign(value); }
     }
@@ -500,29 +441,23 @@ namespace BD
         public SBA_Consola_TipoPermiso SBA_Consola_TipoPermiso { get => _SBA_Consola_TipoPermiso.Entity; set { if (Relacion.Poner(ref _SBA_Consola_TipoPermiso, this, value, p => p.SBA_Consola_TipoPermiso_TipoTrabajadors)) IDTipoPermisoConsola = value?.ID ?? 0; } }
     }
 
+    // Sólo para los LoadWith del módulo: nada las consulta y no tienen tabla.
     [Table]
     public partial class SAT_TipoMotivoAccion
     {
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
-        [Column] public string Nombre { get; set; }
     }
 
     [Table]
     public partial class SBA_TipoMotivoAccion
     {
         private EntityRef<SAT_TipoMotivoAccion> _SAT_TipoMotivoAccion;
-        private EntitySet<SBA_TipoMotivoAccion_TipoTrabajador> _SBA_TipoMotivoAccion_TipoTrabajadors;
-        private EntitySet<SBA_TipoMotivoAccionParam> _SBA_TipoMotivoAccionParams;
-        public SBA_TipoMotivoAccion()
-        {
-            _SBA_TipoMotivoAccion_TipoTrabajadors = new EntitySet<SBA_TipoMotivoAccion_TipoTrabajador>(x => x.SBA_TipoMotivoAccion = this, x => x.SBA_TipoMotivoAccion = null);
-            _SBA_TipoMotivoAccionParams = new EntitySet<SBA_TipoMotivoAccionParam>(x => x.SBA_TipoMotivoAccion = this, x => x.SBA_TipoMotivoAccion = null);
-        }
+        private EntitySet<SBA_TipoMotivoAccion_TipoTrabajador> _SBA_TipoMotivoAccion_TipoTrabajadors = new EntitySet<SBA_TipoMotivoAccion_TipoTrabajador>();
+        private EntitySet<SBA_TipoMotivoAccionParam> _SBA_TipoMotivoAccionParams = new EntitySet<SBA_TipoMotivoAccionParam>();
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
-        [Column] public string Nombre { get; set; }
         [Column] public int? IDTipoMotivoAccionSAT { get; set; }
         [Association(Storage = "_SAT_TipoMotivoAccion", ThisKey = "IDTipoMotivoAccionSAT", IsForeignKey = true)]
-        public SAT_TipoMotivoAccion SAT_TipoMotivoAccion { get => _SAT_TipoMotivoAccion.Entity; set { if (Relacion.Poner(ref _SAT_TipoMotivoAccion, this, value, null)) IDTipoMotivoAccionSAT = value?.ID; } }
+        public SAT_TipoMotivoAccion SAT_TipoMotivoAccion { get => _SAT_TipoMotivoAccion.Entity; set => _SAT_TipoMotivoAccion.Entity = value; }
         [Association(Storage = "_SBA_TipoMotivoAccion_TipoTrabajadors", OtherKey = "IDTipoMotivoAccion")]
         public EntitySet<SBA_TipoMotivoAccion_TipoTrabajador> SBA_TipoMotivoAccion_TipoTrabajadors { get => _SBA_TipoMotivoAccion_TipoTrabajadors; set => _SBA_TipoMotivoAccion_TipoTrabajadors.Assign(value); }
         [Association(Storage = "_SBA_TipoMotivoAccionParams", OtherKey = "IDTipoMotivoAccion")]
@@ -532,33 +467,24 @@ namespace BD
     [Table]
     public partial class SBA_TipoMotivoAccion_TipoTrabajador
     {
-        private EntityRef<SBA_TipoMotivoAccion> _SBA_TipoMotivoAccion;
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public int IDTipoMotivoAccion { get; set; }
-        [Column] public int IDTipoTrabajador { get; set; }
-        [Association(Storage = "_SBA_TipoMotivoAccion", ThisKey = "IDTipoMotivoAccion", IsForeignKey = true)]
-        public SBA_TipoMotivoAccion SBA_TipoMotivoAccion { get => _SBA_TipoMotivoAccion.Entity; set { if (Relacion.Poner(ref _SBA_TipoMotivoAccion, this, value, p => p.SBA_TipoMotivoAccion_TipoTrabajadors)) IDTipoMotivoAccion = value?.ID ?? 0; } }
     }
 
     [Table]
     public partial class SBA_TipoMotivoAccionTipoParam
     {
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
-        [Column] public string Nombre { get; set; }
     }
 
     [Table]
     public partial class SBA_TipoMotivoAccionParam
     {
-        private EntityRef<SBA_TipoMotivoAccion> _SBA_TipoMotivoAccion;
         private EntityRef<SBA_TipoMotivoAccionTipoParam> _SBA_TipoMotivoAccionTipoParam;
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public int IDTipoMotivoAccion { get; set; }
         [Column] public int IDTipoParam { get; set; }
-        [Column] public string Valor { get; set; }
-        [Association(Storage = "_SBA_TipoMotivoAccion", ThisKey = "IDTipoMotivoAccion", IsForeignKey = true)]
-        public SBA_TipoMotivoAccion SBA_TipoMotivoAccion { get => _SBA_TipoMotivoAccion.Entity; set { if (Relacion.Poner(ref _SBA_TipoMotivoAccion, this, value, p => p.SBA_TipoMotivoAccionParams)) IDTipoMotivoAccion = value?.ID ?? 0; } }
         [Association(Storage = "_SBA_TipoMotivoAccionTipoParam", ThisKey = "IDTipoParam", IsForeignKey = true)]
-        public SBA_TipoMotivoAccionTipoParam SBA_TipoMotivoAccionTipoParam { get => _SBA_TipoMotivoAccionTipoParam.Entity; set { if (Relacion.Poner(ref _SBA_TipoMotivoAccionTipoParam, this, value, null)) IDTipoParam = value?.ID ?? 0; } }
+        public SBA_TipoMotivoAccionTipoParam SBA_TipoMotivoAccionTipoParam { get => _SBA_TipoMotivoAccionTipoParam.Entity; set => _SBA_TipoMotivoAccionTipoParam.Entity = value; }
     }
 }

@@ -1,16 +1,16 @@
 -- Esquema de la base de datos (SQLite) y las filas de las que parte la aplicación.
 -- Los nombres se comparan sin distinguir mayúsculas, como en SQL Server.
 
--- Núcleo: secciones, módulos, apartados, perfiles, usuarios y permisos
+-- Núcleo: secciones, apartados, perfiles, usuarios y permisos
 CREATE TABLE PGT_Seccion (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(100));
-CREATE TABLE PGT_Modulo (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDSeccion INT NOT NULL REFERENCES PGT_Seccion(ID), Nombre NVARCHAR(100), Descripcion NVARCHAR(500));
-CREATE TABLE PGT_Apartado (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDModulo INT NOT NULL REFERENCES PGT_Modulo(ID), Nombre NVARCHAR(100), Descripcion NVARCHAR(500));
+CREATE TABLE PGT_Modulo (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDSeccion INT NOT NULL REFERENCES PGT_Seccion(ID));
+CREATE TABLE PGT_Apartado (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDModulo INT NOT NULL REFERENCES PGT_Modulo(ID), Nombre NVARCHAR(100));
 CREATE TABLE PGT_TipoPermiso (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(50));
 CREATE TABLE PGT_Perfil (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(100));
 CREATE TABLE PGT_Usuario (ID INTEGER PRIMARY KEY AUTOINCREMENT, Login NVARCHAR(50) COLLATE NOCASE, Password NVARCHAR(200), Nombre NVARCHAR(200));
 CREATE TABLE PGT_Usuario_Perfil (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDUsuario INT NOT NULL REFERENCES PGT_Usuario(ID), IDPerfil INT NOT NULL REFERENCES PGT_Perfil(ID));
 CREATE TABLE PGT_Permiso_Perfil_Apartado (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDPerfil INT NOT NULL REFERENCES PGT_Perfil(ID), IDApartado INT NOT NULL REFERENCES PGT_Apartado(ID), IDTipoPermiso INT NOT NULL REFERENCES PGT_TipoPermiso(ID));
-CREATE TABLE PGT_Vista (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(100), Configuracion NTEXT);
+CREATE TABLE PGT_Vista (ID INTEGER PRIMARY KEY AUTOINCREMENT, Configuracion NTEXT);
 CREATE TABLE PGT_Informe (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(100), Descripcion NVARCHAR(500), IDVista INT NOT NULL REFERENCES PGT_Vista(ID));
 CREATE TABLE PGT_Permiso_Perfil_Informe (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDPerfil INT NOT NULL REFERENCES PGT_Perfil(ID), IDInforme INT NOT NULL REFERENCES PGT_Informe(ID));
 CREATE TABLE PGT_PermisosMulticentro_Perfil (ID INTEGER PRIMARY KEY AUTOINCREMENT, CentroId NVARCHAR(50), PerfilId INT NOT NULL);
@@ -19,9 +19,7 @@ CREATE TABLE PGT_AccionAuditoriaEntidad (ID INTEGER PRIMARY KEY AUTOINCREMENT, I
 
 -- Personas
 CREATE TABLE PAC_TipoDocumento (ID INTEGER PRIMARY KEY AUTOINCREMENT, Texto NVARCHAR(50));
-CREATE TABLE PAC_Pais (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(100));
-CREATE TABLE PAC_Provincia (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDPais INT NOT NULL REFERENCES PAC_Pais(ID), Nombre NVARCHAR(100));
-CREATE TABLE PAC_Direccion (ID INTEGER PRIMARY KEY AUTOINCREMENT, Direccion NVARCHAR(200), CodigoPostal NVARCHAR(10), Poblacion NVARCHAR(100), IDProvincia INT REFERENCES PAC_Provincia(ID), IDPais INT REFERENCES PAC_Pais(ID));
+CREATE TABLE PAC_Direccion (ID INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE PAC_Imagen (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(200), Imagen BLOB);
 CREATE TABLE PAC_Persona (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(100) COLLATE NOCASE, Apellido1 NVARCHAR(100) COLLATE NOCASE, Apellido2 NVARCHAR(100) COLLATE NOCASE,
     NombreCompleto NVARCHAR(300) COLLATE NOCASE, Activo BIT NOT NULL DEFAULT 1, PIN NVARCHAR(20), Documento NVARCHAR(50) COLLATE NOCASE, IDTipoDocumento INT REFERENCES PAC_TipoDocumento(ID),
@@ -52,11 +50,6 @@ CREATE TABLE SBA_Consola_Menu_TipoTrabajador (ID INTEGER PRIMARY KEY AUTOINCREME
 CREATE TABLE SBA_Consola_TipoPermiso (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDMenu INT NOT NULL REFERENCES SBA_Consola_Menu(ID), Nombre NVARCHAR(100), Descripcion NVARCHAR(500));
 CREATE TABLE SBA_Consola_TipoPermiso_TipoTrabajador (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDTipoPermisoConsola INT NOT NULL REFERENCES SBA_Consola_TipoPermiso(ID),
     IDTipoTrabajador INT NOT NULL REFERENCES SBA_TipoTrabajador(ID), Permiso BIT NOT NULL DEFAULT 0);
-CREATE TABLE SAT_TipoMotivoAccion (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(100));
-CREATE TABLE SBA_TipoMotivoAccion (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(100), IDTipoMotivoAccionSAT INT REFERENCES SAT_TipoMotivoAccion(ID));
-CREATE TABLE SBA_TipoMotivoAccion_TipoTrabajador (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDTipoMotivoAccion INT NOT NULL REFERENCES SBA_TipoMotivoAccion(ID), IDTipoTrabajador INT NOT NULL REFERENCES SBA_TipoTrabajador(ID));
-CREATE TABLE SBA_TipoMotivoAccionTipoParam (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(100));
-CREATE TABLE SBA_TipoMotivoAccionParam (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDTipoMotivoAccion INT NOT NULL REFERENCES SBA_TipoMotivoAccion(ID), IDTipoParam INT REFERENCES SBA_TipoMotivoAccionTipoParam(ID), Valor NVARCHAR(200));
 
 -- Trabajadores: grupos, puestos y contratos
 CREATE TABLE TRA_GrupoTrabajador (ID INTEGER PRIMARY KEY AUTOINCREMENT, Nombre NVARCHAR(100) COLLATE NOCASE, Descripcion NVARCHAR(500), IDPerfil INT NOT NULL REFERENCES PGT_Perfil(ID),
@@ -68,13 +61,13 @@ CREATE TABLE TRA_ContratoTrabajador (ID INTEGER PRIMARY KEY AUTOINCREMENT, IDTra
 
 -- Filas de partida
 INSERT INTO PGT_Seccion (ID, Nombre) VALUES (1, 'Personal');
-INSERT INTO PGT_Modulo (ID, IDSeccion, Nombre, Descripcion) VALUES (1000, 1, 'Gestión de trabajadores', 'Gestión de los trabajadores, sus grupos, permisos y contratos.');
+INSERT INTO PGT_Modulo (ID, IDSeccion) VALUES (1000, 1);
 INSERT INTO PGT_Apartado (ID, IDModulo, Nombre) VALUES (1001, 1000, 'Grupos de trabajadores'), (1002, 1000, 'Trabajadores'),
     (1003, 1000, 'Tipos de trabajador'), (1004, 1000, 'Configuración de trabajadores');
 INSERT INTO PGT_TipoPermiso (ID, Nombre) VALUES (1, 'Consultar'), (2, 'Modificar'), (3, 'Eliminar');
-INSERT INTO PGT_Vista (ID, Nombre) VALUES (1002, 'Vista de grupos de trabajadores'), (1003, 'Vista de contratos'), (1004, 'Vista de trabajadores'),
-    (1005, 'Informe de auditoría'), (1006, 'Vista detallada de los trabajadores'), (1007, 'Vista de los trabajadores en activo');
-INSERT INTO PGT_Informe (ID, Nombre, Descripcion, IDVista) SELECT ID, Nombre, NULL, ID FROM PGT_Vista;
+INSERT INTO PGT_Vista (ID) VALUES (1002), (1003), (1004), (1005), (1006), (1007);
+INSERT INTO PGT_Informe (ID, Nombre, IDVista) VALUES (1002, 'Vista de grupos de trabajadores', 1002), (1003, 'Vista de contratos', 1003), (1004, 'Vista de trabajadores', 1004),
+    (1005, 'Informe de auditoría', 1005), (1006, 'Vista detallada de los trabajadores', 1006), (1007, 'Vista de los trabajadores en activo', 1007);
 INSERT INTO PGT_TipoAccionAuditoria (ID, Nombre) VALUES (1, 'Alta'), (2, 'Modificación'), (3, 'Baja'), (4, 'Consulta');
 INSERT INTO PAC_TipoDocumento (ID, Texto) VALUES (1, 'DNI'), (2, 'NIE'), (3, 'Pasaporte');
 INSERT INTO PAC_TiposPermisoEspecial (ID, Nombre, Descripcion) VALUES

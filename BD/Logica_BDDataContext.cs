@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Linq;
 using System.Linq;
 
 namespace BD
@@ -15,6 +16,17 @@ namespace BD
                 return false;
             GetTable<T>().DeleteOnSubmit(fila);
             return true;
+        }
+
+        /// <summary>
+        /// Saca la fila (si la hay) de la colección de su padre y deja pendiente su borrado.
+        /// </summary>
+        internal void Quitar<T>(EntitySet<T> filas, T fila) where T : class
+        {
+            if (fila == null)
+                return;
+            filas.Remove(fila);
+            Borrar(fila);
         }
 
         internal void BorrarTodas<T>(IEnumerable<T> filas) where T : class

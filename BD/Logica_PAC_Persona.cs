@@ -7,6 +7,8 @@ namespace BD
 {
     public partial class PAC_Persona
     {
+        public string Apellidos { get { return ((Apellido1 ?? "") + " " + (Apellido2 ?? "")).Trim(); } }
+
         /// <summary>
         /// Nombre seguido de los apellidos que haya, como la columna NombreCompleto de PAC_Persona.
         /// </summary>

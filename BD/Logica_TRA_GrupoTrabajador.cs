@@ -21,12 +21,7 @@ namespace BD
 
         public void EliminarPermisoApartado(int idApartado, int idTipoPermiso, BDDataContext dc)
         {
-            PGT_Permiso_Perfil_Apartado p = BuscarPermisoApartado(idApartado, idTipoPermiso);
-            if (p != null)
-            {
-                PGT_Perfil.PGT_Permiso_Perfil_Apartados.Remove(p);
-                dc.Borrar(p);
-            }
+            dc.Quitar(PGT_Perfil.PGT_Permiso_Perfil_Apartados, BuscarPermisoApartado(idApartado, idTipoPermiso));
         }
 
         public PGT_Permiso_Perfil_Informe BuscarPermisoInforme(int idInforme)
@@ -42,12 +37,7 @@ namespace BD
 
         public void EliminarPermisoInforme(int idInforme, BDDataContext dc)
         {
-            PGT_Permiso_Perfil_Informe p = BuscarPermisoInforme(idInforme);
-            if (p != null)
-            {
-                PGT_Perfil.PGT_Permiso_Perfil_Informes.Remove(p);
-                dc.Borrar(p);
-            }
+            dc.Quitar(PGT_Perfil.PGT_Permiso_Perfil_Informes, BuscarPermisoInforme(idInforme));
         }
 
         public PAC_PermisoEspecial_Perfil BuscarPermisoEspecial(int idTipoPermisoEspecial)
@@ -63,12 +53,7 @@ namespace BD
 
         public void EliminarPermisoEspecial(int idTipoPermisoEspecial, BDDataContext dc)
         {
-            PAC_PermisoEspecial_Perfil p = BuscarPermisoEspecial(idTipoPermisoEspecial);
-            if (p != null)
-            {
-                PGT_Perfil.PAC_PermisoEspecial_Perfils.Remove(p);
-                dc.Borrar(p);
-            }
+            dc.Quitar(PGT_Perfil.PAC_PermisoEspecial_Perfils, BuscarPermisoEspecial(idTipoPermisoEspecial));
         }
         #endregion
 
@@ -118,8 +103,7 @@ namespace BD
 
         public void EliminarPuestoTrabajo(TRA_PuestoTrabajo p, BDDataContext dc)
         {
-            TRA_PuestoTrabajos.Remove(p);
-            dc.Borrar(p);
+            dc.Quitar(TRA_PuestoTrabajos, p);
         }
         #endregion
 

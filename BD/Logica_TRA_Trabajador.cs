@@ -70,10 +70,9 @@ namespace BD
 
         public void EliminarContratoTrabajador(TRA_ContratoTrabajador c, BDDataContext dc)
         {
-            TRA_ContratoTrabajadors.Remove(c);
             // Un contrato aún no guardado también cuelga del puesto, que lo insertaría al guardar.
             c.TRA_PuestoTrabajo = null;
-            dc.Borrar(c);
+            dc.Quitar(TRA_ContratoTrabajadors, c);
         }
 
         /// <summary>

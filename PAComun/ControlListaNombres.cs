@@ -46,14 +46,14 @@ namespace PAComun
         internal virtual void Borrar(IElementoConNombre e) { _DC.GetTable(e.GetType()).DeleteOnSubmit(e); }
         internal virtual bool Editable(IElementoConNombre e) { return true; }
 
-        internal void LeerDeBD()
+        public void LeerDatosDeBD()
         {
             _DC?.Dispose();
             _DC = new BDDataContext();
             _Grid.Tag = Consulta().ToList().OrderBy(e => e.ID).ToList();
         }
 
-        internal void Rellenar()
+        public virtual void EscribirDatosEnControles()
         {
             _Grid.Rows.Clear();
             foreach (IElementoConNombre e in (List<IElementoConNombre>)_Grid.Tag)
@@ -78,7 +78,10 @@ namespace PAComun
                 string nombre = ((fila.Cells[0].Value as string) ?? "").Trim();
                 IElementoConNombre e = (IElementoConNombre)fila.Tag;
                 if (e == null && nombre.Length > 0)
-                    fila.Tag = Nuevo(nombre);
+                {
+                    fila.Tag = e = Nuevo(nombre);
+                    _DC.GetTable(e.GetType()).InsertOnSubmit(e);
+                }
                 else if (e != null && e.Nombre != nombre && Editable(e))
                     e.Nombre = nombre;
             }
@@ -92,7 +95,7 @@ namespace PAComun
             return cambios.Inserts.Count + cambios.Updates.Count + cambios.Deletes.Count > 0;
         }
 
-        internal void Guardar()
+        public void GuardarDatosEnBD()
         {
             if (_DC == null)
                 return;

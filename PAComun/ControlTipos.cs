@@ -15,29 +15,12 @@ namespace PAComun
 
         internal override IElementoConNombre Nuevo(string nombre)
         {
-            TipoBD tipo = new TipoBD { IDModulo = IDModulo, Nombre = nombre };
-            _DC.GetTable<TipoBD>().InsertOnSubmit(tipo);
-            return tipo;
+            return new TipoBD { IDModulo = IDModulo, Nombre = nombre };
         }
 
         internal override bool Editable(IElementoConNombre e)
         {
             return PermiteEditarIdsSistema || e.ID >= 0;
-        }
-
-        public void LeerDatosDeBD()
-        {
-            LeerDeBD();
-        }
-
-        public void EscribirDatosEnControles()
-        {
-            Rellenar();
-        }
-
-        public void GuardarDatosEnBD()
-        {
-            Guardar();
         }
     }
 }

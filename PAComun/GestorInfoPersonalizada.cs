@@ -15,9 +15,7 @@ namespace PAComun
 
         internal override IElementoConNombre Nuevo(string nombre)
         {
-            CampoInfoPersonalizadaBD campo = new CampoInfoPersonalizadaBD { Tabla = NombreEntidad, Nombre = nombre };
-            _DC.GetTable<CampoInfoPersonalizadaBD>().InsertOnSubmit(campo);
-            return campo;
+            return new CampoInfoPersonalizadaBD { Tabla = NombreEntidad, Nombre = nombre };
         }
 
         internal override void Borrar(IElementoConNombre e)
@@ -29,15 +27,15 @@ namespace PAComun
         }
 
         /// <summary>Lee de la base de datos los campos y los muestra.</summary>
-        public void EscribirDatosEnControles()
+        public override void EscribirDatosEnControles()
         {
-            LeerDeBD();
-            Rellenar();
+            LeerDatosDeBD();
+            base.EscribirDatosEnControles();
         }
 
         public void GuardarCambios()
         {
-            Guardar();
+            GuardarDatosEnBD();
         }
 
         /// <summary>Rechaza un nombre de campo vacío o repetido.</summary>

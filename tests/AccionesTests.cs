@@ -3,33 +3,14 @@ using System.Windows.Forms;
 using BD;
 using PGNucleo;
 using Xunit;
+using static Modulo_GestionTrabajadores.Tests.Entorno;
 
 namespace Modulo_GestionTrabajadores.Tests
 {
     /// <summary>Job 7: dar de alta / de baja a un trabajador con la llamada del contenedor para acciones.</summary>
-    public class AccionesTests : IClassFixture<Entorno>
+    public class AccionesTests : Pruebas
     {
-        readonly Entorno E;
-
-        public AccionesTests(Entorno entorno)
-        {
-            E = entorno;
-            E.Sesion(1);
-        }
-
-        static int NuevoTrabajador(string nombre)
-        {
-            using (var et = new Entidad_Trabajador())
-            {
-                et.NuevoBD();
-                et.TrabajadorActual.PAC_Persona.Nombre = nombre;
-                et.TrabajadorActual.PAC_Persona.Apellido1 = "Acciones";
-                et.TrabajadorActual.PAC_Persona.Activo = true;
-                et.Validar();
-                et.GuardarBD();
-                return et.ID.Value;
-            }
-        }
+        public AccionesTests(Entorno entorno) : base(entorno) { }
 
         static bool Activo(int id)
         {
@@ -48,7 +29,7 @@ namespace Modulo_GestionTrabajadores.Tests
         [Fact]
         public void DaDeBajaYDeAltaYAvisaAlServidor()
         {
-            int id = NuevoTrabajador("Berta");
+            int id = NuevoTrabajador("Berta", "Acciones");
 
             var eventos = Entorno.Eventos(() => E.EjecutarAccion<AccionEstadoDarDeBaja>(id));
             Assert.False(Activo(id));
@@ -64,7 +45,7 @@ namespace Modulo_GestionTrabajadores.Tests
         [Fact]
         public void SoloAvisaSiYaEstaEnEseEstado()
         {
-            int id = NuevoTrabajador("Carmen");
+            int id = NuevoTrabajador("Carmen", "Acciones");
 
             Assert.Empty(Entorno.Eventos(() => E.EjecutarAccion<AccionEstadoDarDeAlta>(id)));
             Assert.True(Activo(id));
@@ -80,7 +61,7 @@ namespace Modulo_GestionTrabajadores.Tests
         [Fact]
         public void SinModificarEnElApartado1001NoCambiaNada()
         {
-            int id = NuevoTrabajador("Dolores");
+            int id = NuevoTrabajador("Dolores", "Acciones");
             int idUsuario;
             using (var dc = new BDDataContext())
             {
@@ -102,19 +83,6 @@ namespace Modulo_GestionTrabajadores.Tests
                 Assert.True(Activo(id));
                 Comprobar(PGFMensaje.TipoMensaje.Aviso, "Acciones_Apartado_NoTieneSuficientesPermisosParaUtilizarEstaOpci_Etc");
             }
-        }
-    
-        [Fact]
-        public void SeEjecutanDesdeElMenuDeLaVentanaDelTrabajador()
-        {
-            int id = NuevoTrabajador("Elisa");
-            var ventana = (PGVentanaEntidad)E.AbrirApartado(1002, id);
-            Assert.Equal(id, ventana.Entidad.ID);
-            ToolStripItem baja = ventana.MenuAcciones.DropDownItems.Cast<ToolStripItem>().Single(i => i.Tag is AccionEstadoDarDeBaja);
-            Assert.StartsWith("Evento PAEvento_TrabajadoresModificados", Assert.Single(Entorno.Eventos(baja.PerformClick)));
-            Assert.False(Activo(id));
-            Comprobar(PGFMensaje.TipoMensaje.Informacion, "Accion_DeBaja");
-            ventana.Close();
         }
 
         [Fact]

@@ -4,51 +4,14 @@ using System.Windows.Forms;
 using BD;
 using PGNucleo;
 using Xunit;
+using static Modulo_GestionTrabajadores.Tests.Entorno;
 
 namespace Modulo_GestionTrabajadores.Tests
 {
-    /// <summary>Issue 4: la lógica propia de las entidades de BD, por las llamadas del módulo.</summary>
-    public class BDLogicaTests : IClassFixture<Entorno>
+    /// <summary>Issues 3 y 4: la base de datos y la lógica propia de sus entidades, por las llamadas del módulo.</summary>
+    public class BDLogicaTests : Pruebas
     {
-        readonly Entorno E;
-
-        public BDLogicaTests(Entorno entorno)
-        {
-            E = entorno;
-            E.Sesion(1);
-        }
-
-        static int NuevoTrabajador(string nombre, string apellido1, string apellido2)
-        {
-            using (var et = new Entidad_Trabajador())
-            {
-                et.NuevoBD();
-                var p = et.TrabajadorActual.PAC_Persona;
-                p.Nombre = nombre;
-                p.Apellido1 = apellido1;
-                p.Apellido2 = apellido2;
-                et.Validar();
-                et.GuardarBD();
-                return et.ID.Value;
-            }
-        }
-
-        /// <summary>Un grupo nuevo con esos puestos y ese trabajador, guardado como lo hace la pantalla 1001.</summary>
-        static int NuevoGrupo(string nombre, int idTrabajador, params string[] puestos)
-        {
-            using (var eg = new Entidad_GrupoTrabajadores())
-            {
-                eg.NuevoBD();
-                eg.GrupoActual.Nombre = nombre;
-                foreach (string p in puestos)
-                    Assert.True(eg.GrupoActual.InsertarPuestoTrabajo(new TRA_PuestoTrabajo { Nombre = p }));
-                Assert.False(eg.GrupoActual.InsertarPuestoTrabajo(new TRA_PuestoTrabajo { Nombre = puestos[0] }));
-                Assert.True(eg.GrupoActual.AsignarTrabajadorAGrupo(idTrabajador, eg.DC));
-                Assert.False(eg.GrupoActual.AsignarTrabajadorAGrupo(idTrabajador, eg.DC));
-                Assert.StartsWith("Evento PAEvento_TrabajadoresModificados", Assert.Single(Entorno.Eventos(() => { eg.Validar(); eg.GuardarBD(); })));
-                return eg.ID.Value;
-            }
-        }
+        public BDLogicaTests(Entorno entorno) : base(entorno) { }
 
         /// <summary>Un contrato abierto en el puesto, como lo crea la pestaña de contratos; devuelve los puestos libres antes y después.</summary>
         static string[][] Contratar(int idTrabajador, string puesto)
@@ -64,12 +27,6 @@ namespace Modulo_GestionTrabajadores.Tests
                 et.GuardarBD();
                 return new[] { antes.Select(p => p.Nombre).ToArray(), despues.Select(p => p.Nombre).ToArray() };
             }
-        }
-
-        static int Contar(string sql, params object[] valores)
-        {
-            using (var dc = new BDDataContext())
-                return dc.ExecuteQuery<int>(sql, valores).First();
         }
 
         [Fact]
@@ -91,22 +48,47 @@ namespace Modulo_GestionTrabajadores.Tests
         }
 
         [Fact]
+        public void ValidarRechazaUnNombreDeGrupoRepetido()
+        {
+            NuevoGrupo("Limpieza", null);
+            foreach (string nombre in new[] { "Limpieza", "LIMPIEZA" })
+                using (var eg = new Entidad_GrupoTrabajadores())
+                {
+                    eg.NuevoBD();
+                    eg.GrupoActual.Nombre = nombre;
+                    Exception ex = Assert.ThrowsAny<Exception>(() => eg.Validar());
+                    Assert.Equal(Texto("ErrorNombreGrupoRepetido"), ex.Message);
+                }
+        }
+
+        [Fact]
         public void LosPuestosConContratoNoSeOfrecenNiSeBorran()
         {
-            int t = NuevoTrabajador("Rosa", "Puestos", null);
-            int g = NuevoGrupo("Comedor", t, "Sala", "Barra");
+            int t = NuevoTrabajador("Rosa", "Puestos"), g;
+            using (var eg = new Entidad_GrupoTrabajadores())
+            {
+                // Un puesto o un miembro repetido no entra; al guardar un miembro nuevo se avisa al servidor.
+                eg.NuevoBD();
+                eg.GrupoActual.Nombre = "Comedor";
+                foreach (string p in new[] { "Sala", "Barra" })
+                    Assert.True(eg.GrupoActual.InsertarPuestoTrabajo(new TRA_PuestoTrabajo { Nombre = p }));
+                Assert.False(eg.GrupoActual.InsertarPuestoTrabajo(new TRA_PuestoTrabajo { Nombre = "Sala" }));
+                Assert.True(eg.GrupoActual.AsignarTrabajadorAGrupo(t, eg.DC));
+                Assert.False(eg.GrupoActual.AsignarTrabajadorAGrupo(t, eg.DC));
+                Assert.StartsWith("Evento PAEvento_TrabajadoresModificados", Assert.Single(Eventos(() => { eg.Validar(); eg.GuardarBD(); })));
+                g = eg.ID.Value;
+            }
             string[][] libres = Contratar(t, "Sala");
             Assert.Equal(new[] { "Barra", "Sala" }, libres[0].OrderBy(x => x));
             Assert.Equal(new[] { "Barra" }, libres[1]);
 
             // En la pantalla 1001: Eliminar sobre cada puesto, aceptando la pregunta.
             var v = (FGrupoTrabajadores)E.AbrirApartado(1001, g);
-            var panel = (PGControlPanelGestion)v.Controls.Find("_PGControlPanelGestion", true).First();
-            var rejilla = (DataGridView)v.Controls.Find("_DGVPuestos", true).First();
+            var rejilla = Buscar<DataGridView>(v, "_DGVPuestos");
             foreach (string puesto in new[] { "Sala", "Barra" })
             {
                 rejilla.CurrentCell = rejilla.Rows.Cast<DataGridViewRow>().First(f => (string)f.Cells["NombrePuesto"].Value == puesto).Cells["NombrePuesto"];
-                panel.Controls.OfType<ToolStrip>().First().Items["BotonEliminar"].PerformClick();
+                Pulsar(v, "_PGControlPanelGestion", "BotonEliminar");
             }
             Assert.Equal(Entorno.Texto("ApartadoGrupoTrab_AvisoContratosAsociados"), E.Mensajes.Single(m => m.Tipo != PGFMensaje.TipoMensaje.Pregunta).Mensaje);
             Assert.True(v.Guardar());
@@ -118,7 +100,7 @@ namespace Modulo_GestionTrabajadores.Tests
         [Fact]
         public void AlBorrarUnGrupoSeVanSusMiembrosPuestosYPermisos()
         {
-            int t = NuevoTrabajador("Luis", "Borrado", null);
+            int t = NuevoTrabajador("Luis", "Borrado");
             int g = NuevoGrupo("Lavandería", t, "Plancha");
             Contratar(t, "Plancha");
             int perfil;
@@ -131,11 +113,11 @@ namespace Modulo_GestionTrabajadores.Tests
                 eg.GuardarBD();
                 Assert.True(eg.Eliminar(g));
             }
-            Assert.Equal(0, Contar("SELECT (SELECT COUNT(*) FROM TRA_GrupoTrabajador WHERE ID = {0}) + (SELECT COUNT(*) FROM PGT_Perfil WHERE ID = {1})"
+            Assert.Equal(0, Leer<int>("SELECT (SELECT COUNT(*) FROM TRA_GrupoTrabajador WHERE ID = {0}) + (SELECT COUNT(*) FROM PGT_Perfil WHERE ID = {1})"
                 + " + (SELECT COUNT(*) FROM PGT_Usuario_Perfil WHERE IDPerfil = {1}) + (SELECT COUNT(*) FROM PGT_Permiso_Perfil_Apartado WHERE IDPerfil = {1})"
                 + " + (SELECT COUNT(*) FROM PAC_PermisoEspecial_Perfil WHERE IDPerfil = {1}) + (SELECT COUNT(*) FROM TRA_PuestoTrabajo WHERE IDGrupoTrabajador = {0})"
-                + " + (SELECT COUNT(*) FROM TRA_ContratoTrabajador WHERE IDTrabajador = {2})", g, perfil, t));
-            Assert.Equal(1, Contar("SELECT COUNT(*) FROM TRA_Trabajador WHERE IDPersona = {0}", t));
+                + " + (SELECT COUNT(*) FROM TRA_ContratoTrabajador WHERE IDTrabajador = {2})", g, perfil, t)[0]);
+            Assert.Equal(1, Leer<int>("SELECT COUNT(*) FROM TRA_Trabajador WHERE IDPersona = {0}", t)[0]);
         }
     }
 }

@@ -5,29 +5,16 @@ using PAComun;
 using PAComun.Controles;
 using PGNucleo;
 using Xunit;
+using static Modulo_GestionTrabajadores.Tests.Entorno;
 
 namespace Modulo_GestionTrabajadores.Tests
 {
     /// <summary>Job 5 (campos de información personalizada en FConfiguracion) y la información personalizada y los datos personales del job 3.</summary>
-    public class ConfiguracionTests : IClassFixture<Entorno>
+    public class ConfiguracionTests : Pruebas
     {
-        readonly Entorno E;
+        public ConfiguracionTests(Entorno entorno) : base(entorno) { }
 
-        public ConfiguracionTests(Entorno entorno)
-        {
-            E = entorno;
-            E.Sesion(1);
-        }
-
-        static T Buscar<T>(Control padre, string nombre) where T : Control { return (T)padre.Controls.Find(nombre, true).First(); }
-
-        static string[] Consulta(string sql, params object[] valores)
-        {
-            using (var dc = new BDDataContext())
-                return dc.ExecuteQuery<string>(sql, valores).ToArray();
-        }
-
-        static string[] Campos() { return Consulta("SELECT Nombre FROM PAC_InfoPersonalizada_Campo WHERE Tabla = {0}", "TRA_Trabajador"); }
+        static string[] Campos() { return Leer<string>("SELECT Nombre FROM PAC_InfoPersonalizada_Campo WHERE Tabla = {0}", "TRA_Trabajador"); }
 
         /// <summary>Abre la configuración y pulsa Eliminar sobre el campo "Talla"; devuelve si el botón estaba activo.</summary>
         bool EliminarTalla()
@@ -98,15 +85,6 @@ namespace Modulo_GestionTrabajadores.Tests
             Assert.DoesNotContain("Turno", Campos());
         }
 
-        static void DatosPersonales(Control ventana, string nombre, string documento)
-        {
-            var dp = Buscar<ControlDatosPersonales>(ventana, "_DatosPersonales");
-            Buscar<TextBox>(dp, "_Nombre").Text = nombre;
-            Buscar<TextBox>(dp, "_Apellido1").Text = "Documentado";
-            Buscar<ComboBox>(dp, "_TipoDocumento").SelectedIndex = 1;
-            Buscar<TextBox>(dp, "_Documento").Text = documento;
-        }
-
         [Fact]
         public void LaInformacionDeUnTrabajadorNuevoSeGuardaYSeReleeYSuDocumentoNoSeRepite()
         {
@@ -114,13 +92,12 @@ namespace Modulo_GestionTrabajadores.Tests
                 dc.ExecuteCommand("INSERT INTO PAC_InfoPersonalizada_Campo (Tabla, Nombre) VALUES ({0}, {1})", "TRA_Trabajador", "Color");
 
             var v = (PGVentanaEntidad)E.AbrirApartado(1002);
-            DatosPersonales(v, "Elena", "12345678Z");
-            Buscar<TextBox>(v, "_PIN").Text = "4321";
+            Datos(v, "Elena", "Documentado", "4321", "12345678Z");
             Buscar<TextBox>(Buscar<ControlInfoPersonalizada>(v, "_CIPTrabajador"), "Color").Text = "Azul";
             Assert.True(v.Guardar());
             int id = v.Entidad.ID.Value;
             v.Close();
-            Assert.Equal(new[] { "Azul" }, Consulta("SELECT v.Valor FROM PAC_InfoPersonalizada_Valor v JOIN PAC_InfoPersonalizada_Campo c ON c.ID = v.IDCampo WHERE c.Nombre = {0} AND v.IDElemento = {1}", "Color", id));
+            Assert.Equal(new[] { "Azul" }, Leer<string>("SELECT v.Valor FROM PAC_InfoPersonalizada_Valor v JOIN PAC_InfoPersonalizada_Campo c ON c.ID = v.IDCampo WHERE c.Nombre = {0} AND v.IDElemento = {1}", "Color", id));
 
             v = (PGVentanaEntidad)E.AbrirApartado(1002, id);
             Assert.Equal("Azul", Buscar<TextBox>(Buscar<ControlInfoPersonalizada>(v, "_CIPTrabajador"), "Color").Text);
@@ -131,7 +108,7 @@ namespace Modulo_GestionTrabajadores.Tests
             v.Close();
 
             v = (PGVentanaEntidad)E.AbrirApartado(1002);
-            DatosPersonales(v, "Luis", "12345678Z");
+            Datos(v, "Luis", "Documentado", "", "12345678Z");
             Assert.False(v.Guardar());
             Assert.Equal(Entorno.Texto("ErrorDocumentoTrabajadorRepetido"), Assert.Single(E.Mensajes).Mensaje);
             Buscar<TextBox>(Buscar<ControlDatosPersonales>(v, "_DatosPersonales"), "_Documento").Text = "";

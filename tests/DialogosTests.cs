@@ -4,37 +4,18 @@ using System.Windows.Forms;
 using BD;
 using PGNucleo;
 using Xunit;
+using static Modulo_GestionTrabajadores.Tests.Entorno;
 
 namespace Modulo_GestionTrabajadores.Tests
 {
     /// <summary>Los diálogos de GestorClase y PGDialogoModal, contestados como un usuario: contraseña (job 6, grupos) y contrato (job 3).</summary>
-    public class DialogosTests : IClassFixture<Entorno>
+    public class DialogosTests : Pruebas
     {
-        readonly Entorno E;
-
-        public DialogosTests(Entorno entorno)
-        {
-            E = entorno;
-            E.Sesion(1);
-        }
-
-        static GestorClase Gestor(Form f) => (GestorClase)((PGDialogoModal)f).Control;
-
-        /// <summary>Rellena los campos y pulsa Aceptar; devuelve si el diálogo lo aceptó.</summary>
-        static bool Aceptar(Form f, params (string campo, object valor)[] valores)
-        {
-            foreach (var v in valores)
-                Gestor(f)[v.campo].Valor = v.valor;
-            ((Button)f.Controls.Find("Aceptar", true)[0]).PerformClick();
-            return f.DialogResult == DialogResult.OK;
-        }
-
-        static void Pulsar(Control ventana, string panel, string boton) =>
-            ((PGControlPanelGestion)ventana.Controls.Find(panel, true)[0]).Controls.OfType<ToolStrip>().First().Items[boton].PerformClick();
+        public DialogosTests(Entorno entorno) : base(entorno) { }
 
         static void Rechazado(Form f, string campo, string recurso, params (string, object)[] valores)
         {
-            Assert.False(Aceptar(f, valores));
+            Assert.Equal(DialogResult.None, Aceptar(f, valores));
             Assert.Equal(Entorno.Texto(recurso), Gestor(f)[campo].Error);
         }
 
@@ -51,7 +32,7 @@ namespace Modulo_GestionTrabajadores.Tests
             {
                 Assert.Contains(Gestor(f).Controls.OfType<TextBox>(), t => t.Text == "admin" && t.ReadOnly);
                 Rechazado(f, "Repetir", "PasswordNoCoincide", ("Password", "Nueva1"), ("Repetir", "Nueva2"));
-                Assert.True(Aceptar(f, ("Repetir", "Nueva1")));
+                Assert.Equal(DialogResult.OK, Aceptar(f, ("Repetir", "Nueva1")));
                 return f.DialogResult;
             };
             E.EjecutarAccion<AccionCambioPassword>(1);
@@ -114,7 +95,7 @@ namespace Modulo_GestionTrabajadores.Tests
                     Gestor(f)["IDPuestoTrabajo"].Valor = cocina;
                     Assert.Null(Gestor(f)["IDPuestoTrabajo"].Valor);
                     Rechazado(f, "FechaBaja", "ErrorFechaContrato", ("IDPuestoTrabajo", limpieza), ("FechaBaja", DateTime.Today.AddDays(-1)));
-                    Assert.True(Aceptar(f, ("FechaBaja", null), ("Observaciones", "Turno de mañana")));
+                    Assert.Equal(DialogResult.OK, Aceptar(f, ("FechaBaja", null), ("Observaciones", "Turno de mañana")));
                     return f.DialogResult;
                 };
                 Pulsar(v, "_PGControlPanelGestion", "BotonNuevo");

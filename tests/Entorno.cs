@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BD;
+using PAComun.Controles;
 using PGNucleo;
 
 // The container, the session, the database setting and PGModal.Responder are shared: tests run one at a time.
@@ -69,11 +70,88 @@ namespace Modulo_GestionTrabajadores.Tests
                 .GetProperty(nombre, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
         }
 
+        public static T Buscar<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true)[0];
+        public static GestorClase Gestor(Form f) => (GestorClase)((PGDialogoModal)f).Control;
+        public static T[] Leer<T>(string sql, params object[] valores) { using (var dc = new BDDataContext()) return dc.ExecuteQuery<T>(sql, valores).ToArray(); }
+
+        /// <summary>Pulsa el botón de la barra del panel de gestión.</summary>
+        public static void Pulsar(Control ventana, string panel, string boton) =>
+            Buscar<PGControlPanelGestion>(ventana, panel).Controls.OfType<ToolStrip>().Single().Items[boton].PerformClick();
+
+        /// <summary>Rellena el diálogo y pulsa Aceptar; None si no lo aceptó.</summary>
+        public static DialogResult Aceptar(Form f, params (string campo, object valor)[] valores)
+        {
+            foreach (var v in valores)
+                Gestor(f)[v.campo].Valor = v.valor;
+            ((Button)f.Controls.Find("Aceptar", true)[0]).PerformClick();
+            return f.DialogResult;
+        }
+
+        /// <summary>Escribe los datos personales en la ventana del trabajador; sin documento no toca el tipo ni el documento.</summary>
+        public static void Datos(Control v, string nombre, string apellido1, string pin, string documento)
+        {
+            var dp = Buscar<ControlDatosPersonales>(v, "_DatosPersonales");
+            Buscar<TextBox>(dp, "_Nombre").Text = nombre;
+            Buscar<TextBox>(dp, "_Apellido1").Text = apellido1;
+            Buscar<TextBox>(dp, "_PIN").Text = pin;
+            if (documento == null)
+                return;
+            Buscar<ComboBox>(dp, "_TipoDocumento").SelectedIndex = 1;
+            Buscar<TextBox>(dp, "_Documento").Text = documento;
+        }
+
+        /// <summary>Un trabajador nuevo validado y guardado por Entidad_Trabajador; con documento, de tipo 1.</summary>
+        public static int NuevoTrabajador(string nombre, string apellido1, string apellido2 = null, string documento = null)
+        {
+            using (var et = new Entidad_Trabajador())
+            {
+                et.NuevoBD();
+                var p = et.TrabajadorActual.PAC_Persona;
+                p.Nombre = nombre;
+                p.Apellido1 = apellido1;
+                p.Apellido2 = apellido2;
+                p.Documento = documento;
+                p.IDTipoDocumento = documento == null ? (int?)null : 1;
+                et.Validar();
+                et.GuardarBD();
+                return et.ID.Value;
+            }
+        }
+
+        /// <summary>Un grupo nuevo con ese trabajador y esos puestos, validado y guardado por Entidad_GrupoTrabajadores.</summary>
+        public static int NuevoGrupo(string nombre, int? idTrabajador, params string[] puestos)
+        {
+            using (var eg = new Entidad_GrupoTrabajadores())
+            {
+                eg.NuevoBD();
+                eg.GrupoActual.Nombre = nombre;
+                foreach (string p in puestos)
+                    eg.GrupoActual.InsertarPuestoTrabajo(new TRA_PuestoTrabajo { Nombre = p });
+                if (idTrabajador != null)
+                    eg.GrupoActual.AsignarTrabajadorAGrupo(idTrabajador.Value, eg.DC);
+                eg.Validar();
+                eg.GuardarBD();
+                return eg.ID.Value;
+            }
+        }
+
         public void Dispose()
         {
             PGModal.Responder = null;
             Contenedor.Dispose();
             File.Delete(Fichero);
+        }
+    }
+
+    /// <summary>Base de las clases de pruebas: el entorno de la clase, con la sesión del administrador (usuario 1).</summary>
+    public abstract class Pruebas : Xunit.IClassFixture<Entorno>
+    {
+        protected readonly Entorno E;
+
+        protected Pruebas(Entorno entorno)
+        {
+            E = entorno;
+            E.Sesion(1);
         }
     }
 }

@@ -6,77 +6,23 @@ using BD;
 using PAComun.Controles;
 using PGNucleo;
 using Xunit;
+using static Modulo_GestionTrabajadores.Tests.Entorno;
 
 namespace Modulo_GestionTrabajadores.Tests
 {
     /// <summary>Issue 10: las pantallas 1001 (grupos) y 1002 (trabajadores) como las abre el contenedor y las usa una persona.</summary>
-    public class PantallasTests : IClassFixture<Entorno>
+    public class PantallasTests : Pruebas
     {
-        readonly Entorno E;
         const string Apl = "_DGVPermisosAplicacion", Inf = "_DGVPermisosInforme", Esp = "_DGVPermisosEspeciales";
 
-        public PantallasTests(Entorno entorno)
-        {
-            E = entorno;
-            E.Sesion(1);
-        }
+        public PantallasTests(Entorno entorno) : base(entorno) { }
 
         PGVentanaEntidad Abrir(int apartado, int? id = null) => (PGVentanaEntidad)E.AbrirApartado(apartado, id);
-        static T Buscar<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true)[0];
-        static T[] Leer<T>(string sql, params object[] valores) { using (var dc = new BDDataContext()) return dc.ExecuteQuery<T>(sql, valores).ToArray(); }
         static void Barra(PGVentana v, string boton) => v.BarraHerramientas.Items.Cast<ToolStripItem>().First(i => i.Text == boton).PerformClick();
-        static void Pulsar(Control v, string panel, string boton) => Buscar<PGControlPanelGestion>(v, panel).Controls.OfType<ToolStrip>().First().Items[boton].PerformClick();
-        static GestorClase Gestor(Form f) => (GestorClase)((PGDialogoModal)f).Control;
         static int Fila(DataGridView g, string texto) => g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[2].Value).Trim() == texto).Index;
 
-        /// <summary>Rellena el diálogo y pulsa Aceptar; None si no lo aceptó.</summary>
-        static DialogResult Aceptar(Form f, params (string campo, object valor)[] valores)
-        {
-            foreach (var v in valores)
-                Gestor(f)[v.campo].Valor = v.valor;
-            ((Button)f.Controls.Find("Aceptar", true)[0]).PerformClick();
-            return f.DialogResult;
-        }
-
-        static void Datos(Control v, string nombre, string apellido1, string pin, string documento)
-        {
-            var dp = Buscar<ControlDatosPersonales>(v, "_DatosPersonales");
-            Buscar<TextBox>(dp, "_Nombre").Text = nombre;
-            Buscar<TextBox>(dp, "_Apellido1").Text = apellido1;
-            Buscar<TextBox>(dp, "_PIN").Text = pin;
-            if (documento == null)
-                return;
-            Buscar<ComboBox>(dp, "_TipoDocumento").SelectedIndex = 1;
-            Buscar<TextBox>(dp, "_Documento").Text = documento;
-        }
-
-        static int NuevoTrabajador(string nombre)
-        {
-            using (var et = new Entidad_Trabajador())
-            {
-                et.NuevoBD();
-                var p = et.TrabajadorActual.PAC_Persona;
-                p.Nombre = p.Documento = nombre;
-                p.Apellido1 = "Pantallas";
-                p.IDTipoDocumento = 1;
-                et.GuardarBD();
-                return et.ID.Value;
-            }
-        }
-
-        /// <summary>Un grupo con el trabajador y un puesto del mismo nombre.</summary>
-        static int Grupo(string nombre, int idTrabajador)
-        {
-            using (var eg = new Entidad_GrupoTrabajadores())
-            {
-                eg.NuevoBD();
-                eg.GrupoActual.Nombre = nombre;
-                eg.GrupoActual.InsertarPuestoTrabajo(new TRA_PuestoTrabajo { Nombre = nombre });
-                eg.GrupoActual.AsignarTrabajadorAGrupo(idTrabajador, eg.DC);
-                eg.GuardarBD();
-                return eg.ID.Value;
-            }
-        }
+        /// <summary>Un trabajador con documento, que la ventana 1002 puede guardar.</summary>
+        static int NuevoTrabajador(string nombre) => Entorno.NuevoTrabajador(nombre, "Pantallas", documento: nombre);
 
         [Fact]
         public void Job2_UnGrupoNuevoGuardaSusPermisosYLosMuestraAlReabrirlo()
@@ -109,6 +55,7 @@ namespace Modulo_GestionTrabajadores.Tests
             Assert.True(v.Guardar());
             int id = v.Entidad.ID.Value;
             v.Close();
+            Assert.Equal("Cocina", Leer<string>("SELECT p.Nombre FROM PGT_Perfil p JOIN TRA_GrupoTrabajador g ON g.IDPerfil = p.ID WHERE g.ID = {0}", id).Single());
 
             v = Abrir(1001, id);
             gc = Buscar<GestorClase>(v, "_GCGrupoTrab");
@@ -148,7 +95,7 @@ namespace Modulo_GestionTrabajadores.Tests
         [Fact]
         public void UnMiembroCambiaDeLoginYContraseñaYAlQuitarloSeAvisaAlServidor()
         {
-            int t = NuevoTrabajador("Marta"), g = Grupo("Sala", t);
+            int t = NuevoTrabajador("Marta"), g = NuevoGrupo("Sala", t, "Sala");
             var v = Abrir(1001, g);
             var rejilla = Buscar<DataGridView>(v, "_DGVTrabajadores");
             rejilla.CurrentCell = rejilla.Rows[0].Cells["Col_Nombre"];
@@ -216,7 +163,7 @@ namespace Modulo_GestionTrabajadores.Tests
         [Fact]
         public void SusGruposSeListanYAbrenYUnContratoSeCierraYSeBorra()
         {
-            int t = NuevoTrabajador("Sara"), g = Grupo("Jardín", t);
+            int t = NuevoTrabajador("Sara"), g = NuevoGrupo("Jardín", t, "Jardín");
             using (var dc = new BDDataContext())
                 dc.ExecuteCommand("INSERT INTO TRA_ContratoTrabajador (IDTrabajador, IDPuestoTrabajo, FechaAlta) SELECT {0}, ID, {1} FROM TRA_PuestoTrabajo WHERE IDGrupoTrabajador = {2}", t, new DateTime(2024, 1, 1), g);
             var v = Abrir(1002, t);
@@ -273,7 +220,7 @@ namespace Modulo_GestionTrabajadores.Tests
             v.Close();
 
             int t = NuevoTrabajador("Luis");
-            Grupo("Portería", t);
+            NuevoGrupo("Portería", t, "Portería");
             using (var dc = new BDDataContext())
                 dc.ExecuteCommand("INSERT INTO REC_Recurso (Nombre, IDTipoRecurso, IDPersona) VALUES ('Mando', 4, {0})", t);
             v = Abrir(1002, t);

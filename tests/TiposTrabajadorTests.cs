@@ -6,23 +6,15 @@ using BD;
 using Modulo_GestionTrabajadores.Ventanas;
 using PAComun.Clases.Areas.NewSistemaCodificaciones.AgendaTelefonica.PAAgenda;
 using PAComun.Controles.ControlPermisos;
-using PGNucleo;
 using Xunit;
+using static Modulo_GestionTrabajadores.Tests.Entorno;
 
 namespace Modulo_GestionTrabajadores.Tests
 {
     /// <summary>Job 4: los tipos de trabajador en FConfigTiposTrabajador (cargar, escribir, cambios del usuario, validar, leer, guardar).</summary>
-    public class TiposTrabajadorTests : IClassFixture<Entorno>
+    public class TiposTrabajadorTests : Pruebas
     {
-        readonly Entorno E;
-
-        public TiposTrabajadorTests(Entorno entorno)
-        {
-            E = entorno;
-            E.Sesion(1);
-        }
-
-        static T Buscar<T>(Control padre, string nombre) where T : Control { return (T)padre.Controls.Find(nombre, true).First(); }
+        public TiposTrabajadorTests(Entorno entorno) : base(entorno) { }
 
         /// <summary>El clic del usuario en una casilla de la rejilla.</summary>
         static void Clic(DataGridView rejilla, int columna, int fila)
@@ -123,12 +115,12 @@ namespace Modulo_GestionTrabajadores.Tests
             fila.Selected = true;
             E.Responder = f =>
             {
-                var gc = (GestorClase)((PGDialogoModal)f).Control;
+                var gc = Gestor(f);
                 Assert.Equal("900100200", gc["Telefono"].Valor);
                 gc["Visible"].Valor = true;
                 return DialogResult.OK;
             };
-            Buscar<PGControlPanelGestion>(t, "_PanelAgenda").Controls.OfType<ToolStrip>().Single().Items["BotonEditar"].PerformClick();
+            Pulsar(t, "_PanelAgenda", "BotonEditar");
             Assert.Equal(true, fila.Cells[2].Value);
             Assert.Equal(new[] { "TiposTrabajador" }, Guardar(v));
             Assert.Empty(Guardar(v));

@@ -11,14 +11,10 @@ using Xunit;
 namespace Modulo_GestionTrabajadores.Tests
 {
     /// <summary>Job 8: las seis vistas del módulo ejecutadas sobre una base rellenada aquí, y la ventana de búsqueda.</summary>
-    public class VistasTests : IClassFixture<Entorno>
+    public class VistasTests : Pruebas
     {
-        readonly Entorno E;
-
-        public VistasTests(Entorno entorno)
+        public VistasTests(Entorno entorno) : base(entorno)
         {
-            E = entorno;
-            E.Sesion(1);
             using (var dc = new BDDataContext())
             {
                 if (dc.PAC_Personas.Any(p => p.Nombre == "Ana"))
@@ -135,10 +131,9 @@ namespace Modulo_GestionTrabajadores.Tests
             try
             {
                 Assert.Empty(E.Mensajes.Select(m => m.Mensaje));
-                var panel = v.Controls.Find("_PanelTrabajadores", true).OfType<Control>().Single();
                 var rejilla = (DataGridView)v.Controls.Find("_DGVTrabajadores", true).Single();
                 int antes = rejilla.Rows.Count;
-                panel.Controls.OfType<ToolStrip>().Single().Items["BotonNuevo"].PerformClick();
+                Entorno.Pulsar(v, "_PanelTrabajadores", "BotonNuevo");
                 Assert.Equal(antes + 1, rejilla.Rows.Count);
                 Assert.Equal(4, ((TRA_Trabajador)rejilla.Rows[antes].Tag).IDPersona);
             }

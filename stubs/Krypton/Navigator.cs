@@ -9,7 +9,7 @@ using ComponentFactory.Krypton.Toolkit;
 namespace ComponentFactory.Krypton.Navigator
 {
     public enum MapKryptonPageText { None, Text, TextTitle }
-    public enum MapKryptonPageImage { None, Small }
+    public enum MapKryptonPageImage { None }
     public enum NavigatorMode { BarRibbonTabGroup, BarCheckButtonGroupOutside }
     public enum BarItemSizing { SameWidthAndHeight }
     public enum ButtonDisplayLogic { None }
@@ -167,8 +167,6 @@ namespace ComponentFactory.Krypton.Navigator
             set { _SelectedIndex = value; MostrarSeleccion(); }
         }
 
-        public KryptonPage SelectedPage => _SelectedIndex >= 0 && _SelectedIndex < Pages.Count ? Pages[_SelectedIndex] : null;
-
         public void BeginInit() { }
 
         public void EndInit()
@@ -188,43 +186,24 @@ namespace ComponentFactory.Krypton.Navigator
             Colocar();
         }
 
+        bool Vertical => Bar.BarOrientation == VisualOrientation.Left;
+
         /// <summary>Coloca al momento la barra, el panel y las páginas, aunque la distribución esté suspendida.</summary>
         private void Colocar()
         {
-            Size tamaño = ClientSize;
-            int grueso = Bar.BarOrientation == VisualOrientation.Left || Bar.BarOrientation == VisualOrientation.Right ? _Barra.Width : _Barra.Height;
-            Rectangle barra, panel;
-            switch (Bar.BarOrientation)
-            {
-                case VisualOrientation.Left:
-                    barra = new Rectangle(0, 0, grueso, tamaño.Height);
-                    panel = new Rectangle(grueso, 0, tamaño.Width - grueso, tamaño.Height);
-                    break;
-                case VisualOrientation.Right:
-                    barra = new Rectangle(tamaño.Width - grueso, 0, grueso, tamaño.Height);
-                    panel = new Rectangle(0, 0, tamaño.Width - grueso, tamaño.Height);
-                    break;
-                case VisualOrientation.Bottom:
-                    barra = new Rectangle(0, tamaño.Height - grueso, tamaño.Width, grueso);
-                    panel = new Rectangle(0, 0, tamaño.Width, tamaño.Height - grueso);
-                    break;
-                default:
-                    barra = new Rectangle(0, 0, tamaño.Width, grueso);
-                    panel = new Rectangle(0, grueso, tamaño.Width, tamaño.Height - grueso);
-                    break;
-            }
-            _Barra.Bounds = barra;
-            Panel.Bounds = panel;
+            Size t = ClientSize;
+            int g = Vertical ? _Barra.Width : _Barra.Height;
+            _Barra.Bounds = Vertical ? new Rectangle(0, 0, g, t.Height) : new Rectangle(0, 0, t.Width, g);
+            Panel.Bounds = Vertical ? new Rectangle(g, 0, t.Width - g, t.Height) : new Rectangle(0, g, t.Width, t.Height - g);
             foreach (KryptonPage pagina in Pages)
                 pagina.Bounds = Panel.ClientRectangle;
         }
 
         internal void CrearBarra()
         {
-            bool vertical = Bar.BarOrientation == VisualOrientation.Left || Bar.BarOrientation == VisualOrientation.Right;
             Size tamaño = new Size(Math.Max(Bar.ItemMinimumSize.Width, 120), Math.Max(Bar.ItemMinimumSize.Height, 24));
-            _Barra.FlowDirection = vertical ? FlowDirection.TopDown : FlowDirection.LeftToRight;
-            if (vertical)
+            _Barra.FlowDirection = Vertical ? FlowDirection.TopDown : FlowDirection.LeftToRight;
+            if (Vertical)
                 _Barra.Width = tamaño.Width + 8;
             else
                 _Barra.Height = tamaño.Height + 8;
@@ -236,14 +215,7 @@ namespace ComponentFactory.Krypton.Navigator
             for (int i = 0; i < Pages.Count; i++)
             {
                 int indice = i;
-                RadioButton boton = new RadioButton { Appearance = Appearance.Button, Text = Pages[i].Text, TextAlign = ContentAlignment.MiddleCenter };
-                if (vertical)
-                    boton.Size = tamaño;
-                else
-                {
-                    boton.AutoSize = true;
-                    boton.MinimumSize = tamaño;
-                }
+                RadioButton boton = new RadioButton { Appearance = Appearance.Button, Text = Pages[i].Text, TextAlign = ContentAlignment.MiddleCenter, Size = tamaño };
                 boton.CheckedChanged += (s, e) =>
                 {
                     if (((RadioButton)s).Checked && _SelectedIndex != indice)

@@ -11,16 +11,14 @@ namespace ComponentFactory.Krypton.Toolkit
     public enum PaletteBackStyle { PanelClient, GridBackgroundList, GridBackgroundCustom1, ButtonNavigatorMini }
     public enum GridStyle { List, Custom1 }
     public enum PaletteBorderStyle { ButtonLowProfile }
-    public enum HeaderStyle { Primary, Custom2 }
-    public enum VisualOrientation { Top, Bottom, Left, Right }
-    public enum ButtonStyle { Standalone, LowProfile }
-    public enum ButtonOrientation { Auto, FixedTop }
+    public enum HeaderStyle { Custom2 }
+    public enum VisualOrientation { Top, Left }
+    public enum ButtonStyle { LowProfile }
+    public enum ButtonOrientation { FixedTop }
     public enum TabBorderStyle { SquareEqualSmall }
     public enum LabelStyle { NormalControl }
-    public enum PaletteRelativeAlign { Near, Center, Far }
-
-    [Flags]
-    public enum PaletteDrawBorders { None = 0, Top = 1, Bottom = 2, Left = 4, Right = 8, All = 15 }
+    public enum PaletteRelativeAlign { Center }
+    public enum PaletteDrawBorders { All }
 
     #region Objetos de estilo
 

@@ -20,16 +20,12 @@ namespace PGNucleo
 
         public PGDialogoModal()
         {
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
             _titulo.Font = new Font(Font, FontStyle.Bold);
-            var botones = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(6) };
             var cancelar = new Button { Name = "Cancelar", Text = "Cancelar", DialogResult = DialogResult.Cancel };
             var aceptar = new Button { Name = "Aceptar", Text = "Aceptar" };
             aceptar.Click += Aceptar_Click;
-            botones.Controls.AddRange(new Control[] { cancelar, aceptar });
-            Controls.AddRange(new Control[] { _contenido, _descripcion, _titulo, botones });
+            Controls.AddRange(new Control[] { _contenido, _descripcion, _titulo });
+            PGModal.Dialogo(this, cancelar, aceptar);
             AcceptButton = aceptar;
             CancelButton = cancelar;
         }

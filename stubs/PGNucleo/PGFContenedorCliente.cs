@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using PGNucleo.Clases.Areas.PGBuscador;
@@ -16,7 +15,6 @@ namespace PGNucleo
 
         readonly List<PGModulo> _Modulos;
         readonly Dictionary<Type, Type> _EntidadDeFormulario = new Dictionary<Type, Type>();
-        public IEnumerable<PGModulo> Modulos { get { return _Modulos; } }
         /// <summary>Acciones de los módulos alojados (las clases PGAccionApartado de sus ensamblados).</summary>
         public List<PGAccionApartado> Acciones { get; }
         public PGSesion Sesion { get; private set; }
@@ -159,14 +157,11 @@ namespace PGNucleo
             return CrearIconoCompuesto(ApartadoDeEntidad(claseEntidad)?.Imagen, icono, tamaño);
         }
 
-        /// <summary>Envío al servidor: una línea por evento en la salida estándar, con su tipo y sus miembros públicos.</summary>
+        /// <summary>Envío al servidor: una línea por evento en la salida estándar, con su tipo y sus campos públicos.</summary>
         public void EnviarEventoAlServidor(object evento)
         {
             Type t = evento.GetType();
-            var miembros = t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0)
-                .Select(p => p.Name + "=" + p.GetValue(evento))
-                .Concat(t.GetFields(BindingFlags.Public | BindingFlags.Instance).Select(f => f.Name + "=" + f.GetValue(evento)));
-            Console.WriteLine(("Evento " + t.Name + ": " + string.Join("; ", miembros)).TrimEnd(' ', ':'));
+            Console.WriteLine(("Evento " + t.Name + ": " + string.Join("; ", t.GetFields().Select(f => f.Name + "=" + f.GetValue(evento)))).TrimEnd(' ', ':'));
         }
     }
 }

@@ -22,5 +22,16 @@ namespace PGNucleo
             finally { ventana.Hide(); }
             return ventana.DialogResult;
         }
+
+        /// <summary>Da a la ventana el aspecto de diálogo y le añade abajo la barra con los botones.</summary>
+        internal static void Dialogo(Form ventana, params Button[] botones)
+        {
+            ventana.FormBorderStyle = FormBorderStyle.FixedDialog;
+            ventana.StartPosition = FormStartPosition.CenterScreen;
+            ventana.MinimizeBox = ventana.MaximizeBox = ventana.ShowInTaskbar = false;
+            var barra = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
+            barra.Controls.AddRange(botones);
+            ventana.Controls.Add(barra);
+        }
     }
 }

@@ -79,9 +79,8 @@ namespace PGNucleo
     /// <summary>Evento para el servidor: ha cambiado el PIN de un trabajador.</summary>
     public class PGEvento_PinModificado
     {
-        public string AntiguoPIN { get; set; }
-        public string NuevoPIN { get; set; }
-        public int IDTrabajador { get; set; }
-        public string NombreTrabajador { get; set; }
+        public string AntiguoPIN, NuevoPIN;
+        public int IDTrabajador;
+        public string NombreTrabajador;
     }
 }

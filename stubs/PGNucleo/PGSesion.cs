@@ -11,8 +11,6 @@ namespace PGNucleo
     public class PGSesion
     {
         public int IDUsuario { get; }
-        /// <summary>Usuario del grupo de administradores (-1), o sesión sin usuario (-1): tiene todos los permisos.</summary>
-        public bool EsAdministrador { get; }
         public IEnumerable<PGModulo> Modulos { get; }
         public IEnumerable<PGSeccion> Secciones { get; }
         public IEnumerable<PGApartado> Apartados { get; }
@@ -28,21 +26,22 @@ namespace PGNucleo
             using (var dc = new BDDataContext())
             {
                 List<int> perfiles = dc.GetTable<PGT_Usuario_Perfil>().Where(up => up.IDUsuario == idUsuario).Select(up => up.IDPerfil).ToList();
-                EsAdministrador = idUsuario == -1 || dc.GetTable<TRA_GrupoTrabajador>().Any(g => g.ID == -1 && perfiles.Contains(g.IDPerfil));
+                // Usuario del grupo de administradores (-1), o sesión sin usuario (-1): tiene todos los permisos.
+                bool admin = idUsuario == -1 || dc.GetTable<TRA_GrupoTrabajador>().Any(g => g.ID == -1 && perfiles.Contains(g.IDPerfil));
                 List<string> tipos = dc.GetTable<PGT_TipoPermiso>().Select(t => t.Nombre).ToList();
                 var permisos = dc.GetTable<PGT_Permiso_Perfil_Apartado>().Where(p => perfiles.Contains(p.IDPerfil))
                     .Select(p => new { p.IDApartado, p.PGT_TipoPermiso.Nombre }).ToList();
                 var apartados = new List<PGApartado>();
                 foreach (PGApartado a in Modulos.SelectMany(m => m.Apartados))
                 {
-                    var concedidos = EsAdministrador ? tipos : permisos.Where(p => p.IDApartado == a.ID).Select(p => p.Nombre).ToList();
+                    var concedidos = admin ? tipos : permisos.Where(p => p.IDApartado == a.ID).Select(p => p.Nombre).ToList();
                     if (concedidos.Count == 0)
                         continue;
                     apartados.Add(a);
                     PermisoApartado.Permisos[a.ID] = new PGPermisoApartado(concedidos);
                 }
                 Apartados = apartados;
-                Informes = EsAdministrador ? dc.GetTable<PGT_Informe>().Select(i => i.ID).ToList()
+                Informes = admin ? dc.GetTable<PGT_Informe>().Select(i => i.ID).ToList()
                     : dc.GetTable<PGT_Permiso_Perfil_Informe>().Where(p => perfiles.Contains(p.IDPerfil)).Select(p => p.IDInforme).Distinct().ToList();
                 List<PGT_Seccion> secciones = dc.GetTable<PGT_Seccion>().ToList();
                 Secciones = Modulos.Select(m => m.IDSeccion).Distinct().OrderBy(id => id).Select(id => new PGSeccion
@@ -68,9 +67,9 @@ namespace PGNucleo
     /// <summary>Permisos del usuario en un apartado (nombres de PGT_TipoPermiso concedidos).</summary>
     public class PGPermisoApartado
     {
-        public IReadOnlyCollection<string> Concedidos { get; }
-        public PGPermisoApartado(IEnumerable<string> concedidos) { Concedidos = concedidos.ToList(); }
-        public bool Tiene(string permiso) { return Concedidos.Any(c => string.Equals(c, permiso, StringComparison.OrdinalIgnoreCase)); }
+        readonly List<string> _Concedidos;
+        public PGPermisoApartado(IEnumerable<string> concedidos) { _Concedidos = concedidos.ToList(); }
+        bool Tiene(string permiso) { return _Concedidos.Contains(permiso, StringComparer.OrdinalIgnoreCase); }
         public bool Modificar { get { return Tiene("Modificar"); } }
         public bool Eliminar { get { return Tiene("Eliminar"); } }
     }

@@ -33,20 +33,9 @@ namespace PGNucleo
             Mensaje = mensaje;
             Tipo = tipo;
             Text = titulo;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
             ClientSize = new Size(420, 150);
-            var botones = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
-            if (tipo == TipoMensaje.Pregunta)
-            {
-                botones.Controls.Add(Boton("No", DialogResult.No));
-                botones.Controls.Add(Boton("Sí", DialogResult.Yes));
-            }
-            else
-                botones.Controls.Add(Boton("Aceptar", DialogResult.OK));
             Controls.Add(new Label { Text = mensaje, Dock = DockStyle.Fill, Padding = new Padding(12) });
-            Controls.Add(botones);
+            PGModal.Dialogo(this, tipo == TipoMensaje.Pregunta ? new[] { Boton("No", DialogResult.No), Boton("Sí", DialogResult.Yes) } : new[] { Boton("Aceptar", DialogResult.OK) });
         }
 
         static Button Boton(string texto, DialogResult resultado)

@@ -108,14 +108,11 @@ namespace PGNucleo
         }
     }
 
-    /// <summary>Extensor de la ventana: título (como ayuda emergente) e imagen de cada control.</summary>
+    /// <summary>Extensor de la ventana: el título de cada control se muestra como ayuda emergente; la imagen no se muestra.</summary>
     public class PGToolTipVentana : ToolTip
     {
-        readonly Dictionary<Control, Image> _Imagenes = new Dictionary<Control, Image>();
         public void SetTitulo(Control control, string titulo) { SetToolTip(control, titulo); }
-        public string GetTitulo(Control control) { return GetToolTip(control); }
-        public void SetImagen(Control control, Image imagen) { _Imagenes[control] = imagen; }
-        public Image GetImagen(Control control) { return _Imagenes.TryGetValue(control, out Image i) ? i : null; }
+        public void SetImagen(Control control, Image imagen) { }
     }
 
     public interface PGIFormularioConfiguracion

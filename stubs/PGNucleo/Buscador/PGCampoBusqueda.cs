@@ -82,14 +82,12 @@ namespace PGNucleo.Clases.Areas.PGBuscador
             : base(campo, titulo)
         {
             Datos = datos;
-            Operador = operador;
             Tabla = tabla;
             ValueMember = valueMember;
             DisplayMember = displayMember;
         }
 
         public DataTable Datos { get; set; }
-        public TipoOperadorCampoBusqueda Operador { get; set; }
         public Type Tabla { get; set; }
         public string DataSourceSQL { get; set; }
         public string DisplayMember { get; set; }

@@ -10,16 +10,13 @@ namespace PGNucleo.Clases.Areas.PGBuscador
 {
     public class PGFBuscador : Form
     {
-        public PGConfigBuscador Config { get; }
-        public readonly FlowLayoutPanel PanelCampos = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        readonly PGConfigBuscador Config;
         public readonly Button BotonBuscar = new Button { Text = "Buscar", AutoSize = true };
         public readonly DataGridView Resultados = new DataGridView
         {
             Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false
         };
-        public readonly Button BotonAceptar = new Button { Text = "Aceptar", DialogResult = DialogResult.OK };
-        public readonly Button BotonCancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel };
 
         public PGFBuscador(PGConfigBuscador config, string titulo, bool elegir)
         {
@@ -29,26 +26,28 @@ namespace PGNucleo.Clases.Areas.PGBuscador
             Height = 550;
             StartPosition = FormStartPosition.CenterScreen;
             var ayuda = new ToolTip();
+            var campos = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             foreach (PGCampoBusqueda c in config.CamposBusqueda)
             {
                 Control control = c.CrearControl();
                 control.Name = c.Campo;
                 ayuda.SetToolTip(control, c.TextoAyuda ?? c.Descripcion);
-                PanelCampos.Controls.Add(new Label { Text = c.Titulo + (c.Obligatorio ? " *" : ""), AutoSize = true, Padding = new Padding(0, 6, 0, 0) });
-                PanelCampos.Controls.Add(control);
+                campos.Controls.Add(new Label { Text = c.Titulo + (c.Obligatorio ? " *" : ""), AutoSize = true, Padding = new Padding(0, 6, 0, 0) });
+                campos.Controls.Add(control);
             }
-            PanelCampos.Controls.Add(BotonBuscar);
+            campos.Controls.Add(BotonBuscar);
             BotonBuscar.Click += (s, e) => Buscar(true);
             Controls.Add(Resultados);
-            Controls.Add(PanelCampos);
+            Controls.Add(campos);
             if (elegir)
             {
                 var pie = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
-                pie.Controls.Add(BotonCancelar);
-                pie.Controls.Add(BotonAceptar);
+                var cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel };
+                var aceptar = new Button { Text = "Aceptar", DialogResult = DialogResult.OK };
+                pie.Controls.AddRange(new Control[] { cancelar, aceptar });
                 Controls.Add(pie);
-                AcceptButton = BotonAceptar;
-                CancelButton = BotonCancelar;
+                AcceptButton = aceptar;
+                CancelButton = cancelar;
                 Resultados.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) DialogResult = DialogResult.OK; };
             }
             Load += (s, e) => Buscar(false);
