@@ -29,23 +29,14 @@ namespace Modulo_GestionTrabajadores.Tests
             return v.Categorias[categoria].Panel.Controls.OfType<FTipoTrabajador>().Single();
         }
 
-        /// <summary>
-        /// Abre el apartado 1003 (Cargar y EscribirDatosEnControles) y guarda una vez: el primer guardado deja escrita la
-        /// luz de presencia de cada tipo (la -15), que las filas de partida no marcan.
-        /// </summary>
-        FConfigTiposTrabajador Abrir()
-        {
-            var v = (FConfigTiposTrabajador)E.AbrirApartado(1003);
-            Guardar(v);
-            return v;
-        }
+        /// <summary>Abre el apartado 1003 (Cargar y EscribirDatosEnControles).</summary>
+        FConfigTiposTrabajador Abrir() { return (FConfigTiposTrabajador)E.AbrirApartado(1003); }
 
-        /// <summary>ValidarControles, LeerDatosDeControles y Guardar; devuelve el tipo de cada evento escrito (lo que sigue a "Tipo=").</summary>
+        /// <summary>El botón Guardar de la ventana (ValidarControles, LeerDatosDeControles, HayDatosModificados, Guardar); devuelve el tipo de cada evento escrito.</summary>
         static List<string> Guardar(FConfigTiposTrabajador v)
         {
-            Assert.True(v.ValidarControles());
-            v.LeerDatosDeControles();
-            return Entorno.Eventos(v.Guardar).Select(e => e.Substring(e.IndexOf("Tipo=") + 5).Split(';')[0]).ToList();
+            List<string> eventos = Entorno.Eventos(() => Assert.True(v.OnBotonGuardar()));
+            return eventos.Select(e => e.Substring(e.IndexOf("Tipo=") + 5).Split(';')[0]).ToList();
         }
 
         [Fact]
@@ -73,7 +64,7 @@ namespace Modulo_GestionTrabajadores.Tests
             Assert.Empty(Guardar(v));
 
             menu.Rows[1].Cells[1].Value = -3;
-            Assert.False(v.ValidarControles());
+            Assert.False(v.OnBotonGuardar());
             Assert.Equal("Dirección: No se puede seleccionar la misma opción de menú (Residentes) en la misma ventana", Assert.Single(E.Mensajes).Mensaje);
             v.Close();
             using (var dc = new BDDataContext())
