@@ -63,7 +63,7 @@ namespace Modulo_GestionTrabajadores
         #region DEFINICION DE INTERFAZ IPGFormulario
         public bool HayDatosModificados()
         {
-            return HayDatosModificadosEnPermisosTerminal() || HayDatosModificadosEnPermisosConsola() || HayDatosModificadosEnAgenda();
+            return HayDatosModificadosEnPermisosTerminal() || HayDatosModificadosEnAgenda();
         }
 
         public void Guardar()

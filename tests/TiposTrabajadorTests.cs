@@ -23,6 +23,16 @@ namespace Modulo_GestionTrabajadores.Tests
                 .Invoke(rejilla, new object[] { new DataGridViewCellEventArgs(columna, fila) });
         }
 
+        /// <summary>Marca el permiso del terminal con la primera posición del menú seleccionada; devuelve su casilla.</summary>
+        static DataGridViewCell MarcarPermisoTerminal(FTipoTrabajador t, int id)
+        {
+            Buscar<DataGridView>(t, "_DGVMenuPermisosTerminal").Rows[0].Selected = true;
+            var lista = Buscar<DataGridView>(Buscar<ControlListaPermisos>(t, "_ControlPermisosEnTerminal"), "_Grid");
+            int fila = lista.Rows.Cast<DataGridViewRow>().First(f => ((ElementoConPermisos)f.Tag).IDElemento == id).Index;
+            Clic(lista, 1, fila);
+            return lista.Rows[fila].Cells[1];
+        }
+
         /// <summary>La ventana del tipo de trabajador de esa categoría (0 Dirección, 1 Profesor, 2 Administración, 3 Cuidador).</summary>
         static FTipoTrabajador Tipo(FConfigTiposTrabajador v, int categoria)
         {
@@ -32,7 +42,7 @@ namespace Modulo_GestionTrabajadores.Tests
         /// <summary>Abre el apartado 1003 (Cargar y EscribirDatosEnControles).</summary>
         FConfigTiposTrabajador Abrir() { return (FConfigTiposTrabajador)E.AbrirApartado(1003); }
 
-        /// <summary>El botón Guardar de la ventana (ValidarControles, LeerDatosDeControles, HayDatosModificados, Guardar); devuelve el tipo de cada evento escrito.</summary>
+        /// <summary>El botón Guardar de la ventana (ValidarControles, LeerDatosDeControles, Validar, Guardar); devuelve el tipo de cada evento escrito.</summary>
         static List<string> Guardar(FConfigTiposTrabajador v)
         {
             List<string> eventos = Entorno.Eventos(() => Assert.True(v.OnBotonGuardar()));
@@ -46,13 +56,15 @@ namespace Modulo_GestionTrabajadores.Tests
             Assert.Equal(new[] { "Dirección", "Profesor", "Administración", "Cuidador" }, v.Categorias.Select(c => c.Titulo));
             Assert.Empty(Guardar(v));
 
+            // Un permiso marcado solo, sin cambiar el menú, se guarda aunque no mande evento.
+            Assert.Equal(true, MarcarPermisoTerminal(Tipo(v, 1), -4).Value);
+            Assert.Empty(Guardar(v));
+            using (var dc = new BDDataContext())
+                Assert.True(dc.SBA_PantallaTactilPermiso_TipoTrabajadors.Single(p => p.IDTipoTrabajador == 2 && p.IDTipoPermisoPantallaTactil == -4).Activo);
+
             FTipoTrabajador t = Tipo(v, 0);
-            var lista = Buscar<DataGridView>(Buscar<ControlListaPermisos>(t, "_ControlPermisosEnTerminal"), "_Grid");
+            Assert.Equal(true, MarcarPermisoTerminal(t, -3).Value);
             var menu = Buscar<DataGridView>(t, "_DGVMenuPermisosTerminal");
-            menu.Rows[0].Selected = true;
-            int fila = lista.Rows.Cast<DataGridViewRow>().First(f => ((ElementoConPermisos)f.Tag).IDElemento == -3).Index;
-            Clic(lista, 1, fila);
-            Assert.Equal(true, lista.Rows[fila].Cells[1].Value);
             menu.Rows[0].Cells[1].Value = -3;
             Assert.Equal(new[] { "ConfigPermisosTerminalQueHabilitanEsconden" }, Guardar(v));
             using (var dc = new BDDataContext())

@@ -152,12 +152,10 @@ namespace PGNucleo
                 return false;
             try
             {
+                // Como el host, cada Guardar aceptado llama a Guardar del formulario, que mira qué cambió.
                 Formulario.LeerDatosDeControles();
-                if (Formulario.HayDatosModificados())
-                {
-                    Formulario.Validar();
-                    Formulario.Guardar();
-                }
+                Formulario.Validar();
+                Formulario.Guardar();
                 return true;
             }
             catch (Exception ex)
