@@ -34,8 +34,8 @@ namespace Modulo_GestionTrabajadores.Tests
                     dc.ExecuteCommand(sql);
                 dc.ExecuteCommand("INSERT INTO TRA_ContratoTrabajador (IDTrabajador, IDPuestoTrabajo, FechaAlta, FechaBaja) VALUES (2, 20, {0}, NULL), (3, 21, {0}, {1}), (4, 20, {2}, NULL)",
                     new DateTime(2020, 1, 1), new DateTime(2021, 6, 30), new DateTime(2021, 1, 1));
-                dc.ExecuteCommand("INSERT INTO PGT_AccionAuditoriaEntidad (IDApartado, IDTipoAccionEntidad, Fecha, IDUsuario, Entidad) VALUES (1001, 1, {0}, 2, 'Cocina'), (1002, 2, {1}, 3, 'Blas Pérez')",
-                    new DateTime(2022, 3, 2), new DateTime(2022, 3, 1));
+                dc.ExecuteCommand("INSERT INTO PGT_AccionAuditoriaEntidad (IDApartado, IDTipoAccionEntidad, Fecha, IDUsuario, Entidad) VALUES (1002, 2, {0}, 3, 'Blas Pérez')",
+                    new DateTime(2022, 3, 1));
             }
         }
 
@@ -54,7 +54,7 @@ namespace Modulo_GestionTrabajadores.Tests
         }
 
         [Fact]
-        public void GruposContratosTrabajadoresYAuditoriaSeFiltranPorSusCampos()
+        public void GruposContratosYTrabajadoresSeFiltranPorSusCampos()
         {
             Assert.Equal(new[] { "Cocina" }, Buscar(1002, "Nombre", "Nombre", "coc"));
             Assert.Equal(new[] { "Cocina" }, Buscar(1002, "Nombre", "EsSupervisorLocal", true));
@@ -65,9 +65,21 @@ namespace Modulo_GestionTrabajadores.Tests
             Assert.Equal(new[] { "Limpieza" }, Buscar(1004, "Grupos", "Usuario", "bper"));
             Assert.Equal(new[] { "M" }, Buscar(1004, "Talla", "PIN", "1111"));
             Assert.Contains("Talla", XElement.Parse(Vista(1004).Serializar()).Descendants("Campo").Select(c => c.Value));
-            Assert.Equal(new[] { "Blas Pérez", "Ana García" }, Buscar(1005, "Usuario"));
-            Assert.Equal(new[] { "Alta" }, Buscar(1005, "Accion", "Usuario", "Ana"));
-            Assert.Equal(new[] { "Modificación" }, Buscar(1005, "Accion", "IDTipoAccionEntidad", 2L));
+        }
+
+        [Fact]
+        public void LaAuditoriaDeLaVentanaDeEntidadSeFiltraEnLaVista1005()
+        {
+            var v = (PGVentanaEntidad)E.AbrirApartado(1001);
+            Entorno.Buscar<GestorClase>(v, "_GCGrupoTrab")["Nombre"].Valor = "Auditoría";
+            Assert.True(v.Guardar());
+            Assert.True(v.Guardar());
+            v.Eliminar();
+            v.Close();
+            Assert.Equal(new[] { "Alta", "Modificación", "Baja" }, Buscar(1005, "Accion", "Objeto", "Auditoría"));
+            Assert.Equal(new[] { "Grupos de trabajadores" }, Buscar(1005, "Apartado", "IDTipoAccionEntidad", 3L));
+            Assert.Equal(new[] { "Blas Pérez", "Administrador" }, Buscar(1005, "Usuario", "IDTipoAccionEntidad", 2L));
+            Assert.Equal(new[] { "Blas Pérez" }, Buscar(1005, "Objeto", "Usuario", "Blas"));
         }
 
         [Fact]

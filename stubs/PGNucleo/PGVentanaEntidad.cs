@@ -1,4 +1,4 @@
-// Stand-in for the host framework (PGNucleo): the entity window (New, Open, Save, Delete, actions menu) and the database entity base.
+// Stand-in for the host framework (PGNucleo): the entity window (New, Open, Save, Delete, actions menu, audit of saves and deletes) and the database entity base.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -94,6 +94,7 @@ namespace PGNucleo
         {
             if (!Formulario.ValidarControles())
                 return false;
+            bool nuevo = !(Entidad.ID > 0);
             try
             {
                 Formulario.LeerDatosDeControles();
@@ -105,6 +106,7 @@ namespace PGNucleo
                 PGMessageBox.Error(ex.Message);
                 return false;
             }
+            Auditar(nuevo ? 1 : 2, Entidad.NombreElemento);
             // Como el host, vuelve a leer de la base de datos lo guardado.
             Cargar(Entidad.ID.Value);
             return true;
@@ -116,15 +118,29 @@ namespace PGNucleo
         {
             if (!PGMessageBox.Preguntar("¿Desea eliminar " + Entidad.NombreTipo + " \"" + Entidad.NombreElemento + "\"?", "Eliminar"))
                 return;
+            string nombre = Entidad.NombreElemento;
             try
             {
                 if (Entidad.Eliminar(Entidad.ID ?? 0))
+                {
+                    Auditar(3, nombre);
                     Nuevo();
+                }
             }
             catch (Exception ex)
             {
                 PGMessageBox.Error(ex.Message);
             }
+        }
+
+        /// <summary>Auditoría del host: una fila por acción (1 Alta, 2 Modificación, 3 Baja) con el apartado, el usuario y el elemento.</summary>
+        void Auditar(int idTipoAccion, string elemento)
+        {
+            if (Apartado == null)
+                return;
+            using (var dc = new BD.BDDataContext())
+                dc.ExecuteCommand("INSERT INTO PGT_AccionAuditoriaEntidad (IDApartado, IDTipoAccionEntidad, Fecha, IDUsuario, Entidad) VALUES ({0}, {1}, {2}, {3}, {4})",
+                    Apartado.ID, idTipoAccion, DateTime.Now, ContenedorCliente.Sesion.IDUsuario, elemento);
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
