@@ -75,9 +75,11 @@ namespace PAComun.Controles
 
         Label Fila(string texto, Control control)
         {
+            // Cada fila en su celda: las marcas del ErrorProvider, que Mono pone en la tabla, no las desplazan.
             Label etiqueta = new Label { Text = texto, AutoSize = true, Anchor = AnchorStyles.Left };
-            _Tabla.Controls.Add(etiqueta);
-            _Tabla.Controls.Add(control);
+            int fila = _Tabla.RowCount++;
+            _Tabla.Controls.Add(etiqueta, 0, fila);
+            _Tabla.Controls.Add(control, 1, fila);
             return etiqueta;
         }
 
