@@ -32,7 +32,7 @@ namespace PAComun.Controles
         public bool MostrarPIN
         {
             get { return _MostrarPIN; }
-            set { _MostrarPIN = _PIN.Visible = _EtiquetaPIN.Visible = value; }
+            set { _MostrarPIN = _PIN.Parent.Visible = _EtiquetaPIN.Visible = value; }
         }
 
         public bool SoloLectura
@@ -41,7 +41,7 @@ namespace PAComun.Controles
             set
             {
                 _SoloLectura = value;
-                foreach (Control c in _Tabla.Controls)
+                foreach (Control c in _Tabla.Controls.OfType<Panel>().Select(p => p.Controls[0]))
                 {
                     if (c is TextBox t) t.ReadOnly = value;
                     else if (!(c is Label)) c.Enabled = !value;
@@ -75,11 +75,13 @@ namespace PAComun.Controles
 
         Label Fila(string texto, Control control)
         {
-            // Cada fila en su celda: las marcas del ErrorProvider, que Mono pone en la tabla, no las desplazan.
+            // Cada campo en su panel: Mono pone la marca del ErrorProvider en el padre del campo, así queda a su derecha.
             Label etiqueta = new Label { Text = texto, AutoSize = true, Anchor = AnchorStyles.Left };
+            Panel celda = new Panel { Width = control.Width + 20, Height = control.Height };
+            celda.Controls.Add(control);
             int fila = _Tabla.RowCount++;
             _Tabla.Controls.Add(etiqueta, 0, fila);
-            _Tabla.Controls.Add(control, 1, fila);
+            _Tabla.Controls.Add(celda, 1, fila);
             return etiqueta;
         }
 
