@@ -37,7 +37,7 @@ namespace Modulo_GestionTrabajadores
                 var loginsExistentes = dc.PGT_Usuarios.Select(u => u.Login.ToUpper()).ToList();
                 // Drop the worker's own login so keeping the current login is not reported as a
                 // duplicate; the comparison is case-insensitive through ToUpper.
-                loginsExistentes.Remove(trabajador.PGT_Usuario.Login.ToUpper());
+                loginsExistentes.Remove(trabajador.PGT_Usuario.Login?.ToUpper());
                 if (VentanaPassword.MostrarDialogoUsuario(Modulo_GestionTrabajadores.Properties.Resources.InformacionAccesoDe, trabajador.PGT_Usuario, loginsExistentes, false))
                 {
                     // The dialog leaves the typed password in plain text on the user; it is

@@ -28,8 +28,8 @@ namespace Modulo_GestionTrabajadores
 
         public override void EjecutarAccion(int? idEntidad, PGVentanaCliente ventana)
         {
-            // Any failure, including a missing worker or a failed save, is only logged and never
-            // shown to the user.
+            // Any failure, including a missing worker or a failed save, is logged and shown to the
+            // user.
             try
             {
                 PGApartado apartadoTrabajadores = ContenedorCliente.Sesion.Apartados.FirstOrDefault(a => a.ID == 1001);
@@ -64,6 +64,7 @@ namespace Modulo_GestionTrabajadores
             catch (Exception ex)
             {
                 PGLog.LogError(ex.Message, ex);
+                PGMessageBox.Error(ex.Message);
             }
         }
     }

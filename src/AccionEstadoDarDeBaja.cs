@@ -29,7 +29,7 @@ namespace Modulo_GestionTrabajadores
 
         public override void EjecutarAccion(int? idEntidad, PGVentanaCliente ventana)
         {
-            // Errors are logged only; the user gets no message when the save fails.
+            // Errors are logged and shown to the user, so a failed save is not taken for a success.
             try
             {
                 PGApartado apartadoTrabajadores = ContenedorCliente.Sesion.Apartados.FirstOrDefault(a => a.ID == 1001);
@@ -62,6 +62,7 @@ namespace Modulo_GestionTrabajadores
             catch (Exception ex)
             {
                 PGLog.LogError(ex.Message, ex);
+                PGMessageBox.Error(ex.Message);
             }
         }
     }

@@ -115,11 +115,10 @@ namespace Modulo_GestionTrabajadores
                     Configurable = true
                 });
 
-                // The job position ID is hidden under the caption "ID" and is the value CampoID
-                // refers to.
+                // The job position ID is hidden under the caption "ID".
                 Retorno.CamposResultado.Add(new PGCampoResultado("IDPuestoTrabajo", "ID", false));
-                // The worker ID is hidden but must stay in the results, because the custom
-                // information below is looked up by it.
+                // The worker ID is hidden but must stay in the results, because CampoID and the
+                // custom information below are looked up by it.
                 Retorno.CamposResultado.Add(new PGCampoResultado("IDTrabajador", "IDTrabajador", false));
                 Retorno.CamposResultado.Add(new PGCampoResultado("Trabajador", Properties.Resources.Buscador_CampoNombre, true));
                 Retorno.CamposResultado.Add(new PGCampoResultado("FechaAlta", Properties.Resources.Buscador_CampoFechaAlta, true));
@@ -128,9 +127,8 @@ namespace Modulo_GestionTrabajadores
                 Retorno.CamposResultado.Add(new PGCampoResultado("ObservacionesContrato", Properties.Resources.BuscadoresModuloTrabajadores_ObservacionesDelContato, true));
 
                 Retorno.CampoOrden = "Trabajador";
-                // Rows are identified by job position, while the custom information is keyed
-                // separately by worker.
-                Retorno.CampoID = "IDPuestoTrabajo";
+                // Rows are identified by worker, the same key as the custom information.
+                Retorno.CampoID = "IDTrabajador";
 
                 // Links each result row to the worker's custom information through the
                 // IDTrabajador column.

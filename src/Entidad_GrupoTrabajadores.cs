@@ -120,9 +120,8 @@ namespace Modulo_GestionTrabajadores
         }
         public override string NombreElemento
         {
-            // The name is passed as a format string, so braces in a group name make String.Format
-            // throw.
-            get { return String.Format(_GrupoActual.Nombre); }
+            // The name is passed as an argument, so braces in a group name are kept as they are.
+            get { return String.Format("{0}", _GrupoActual.Nombre); }
         }
         public override void Validar()
         {

@@ -113,8 +113,8 @@ namespace Modulo_GestionTrabajadores
                 if (_TrabajadorActual.PAC_Persona.PAC_Imagen != null)
                     _TrabajadorActual.PAC_Persona.PAC_Imagen.Nombre = _TrabajadorActual.PAC_Persona.DarNombreCompleto();
                 PGEvento_PinModificado EventoPin = null;
-                // _PinOriginal is captured only in CargarBD, so for a new worker it is null and
-                // any PIN that is set produces a PIN-changed event.
+                // _PinOriginal is captured in CargarBD and after each save, so for a new worker it
+                // is null and any PIN that is set produces a PIN-changed event.
                 if (_PinOriginal != _TrabajadorActual.PAC_Persona.PIN)
                 {
                     EventoPin = new PGEvento_PinModificado();
@@ -148,6 +148,8 @@ namespace Modulo_GestionTrabajadores
                     EventoPin.NombreTrabajador = _TrabajadorActual.NombreCompleto;
                     PGNucleo.PGFContenedorCliente.IContenedorCliente.EnviarEventoAlServidor(EventoPin);
                 }
+                _NombreOriginal = _TrabajadorActual.NombreCompleto;
+                _PinOriginal = _TrabajadorActual.PAC_Persona.PIN;
  
                 // The custom data is saved last and needs ID to have a value, so it only works
                 // once the worker has been submitted.

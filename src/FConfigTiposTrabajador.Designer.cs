@@ -63,7 +63,7 @@ namespace Modulo_GestionTrabajadores
         #region DEFINICION DE INTERFAZ IPGFormulario
         public bool HayDatosModificados()
         {
-            return HayDatosModificadosEnPermisosTerminal() || HayDatosModificadosEnAgenda();
+            return HayDatosModificadosEnPermisosTerminal() || HayDatosModificadosEnPermisosConsola() || HayDatosModificadosEnAgenda();
         }
 
         public void Guardar()

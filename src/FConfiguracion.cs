@@ -62,7 +62,7 @@ namespace Modulo_GestionTrabajadores
             {
                 // Only runs when custom fields changed, since the views' search configuration
                 // depends on those fields.
-                BDDataContext bd = new BDDataContext();
+                using BDDataContext bd = new BDDataContext();
                 // Actualizar las vistas del módulo para aplicar los cambios cargados
                 // en la info. personalizada.
                 List<PGT_Vista> vistas = bd.PGT_Vistas.ToList();

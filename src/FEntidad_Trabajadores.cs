@@ -233,8 +233,8 @@ namespace Modulo_GestionTrabajadores
 
             // Creamos los mensajes del contextual de grupos 
 
-            using (KryptonContextMenuHeading wTitulo = new KryptonContextMenuHeading(Properties.Resources.TituloGrupoTrabajadores))
-                _DGVGrupos.InsertarItem(wTitulo);
+            KryptonContextMenuHeading wTitulo = new KryptonContextMenuHeading(Properties.Resources.TituloGrupoTrabajadores);
+            _DGVGrupos.InsertarItem(wTitulo);
 
             _DGVGrupos.InsertarItem(Properties.Resources.ApartadoTrabajador_AbrirGrupo,
                 Properties.Resources.ApartadoTrabajador_AbrirGrupo_Desc,

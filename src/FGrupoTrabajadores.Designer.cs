@@ -462,7 +462,7 @@ namespace Modulo_GestionTrabajadores
             this._HGPermisosInforme.HeaderVisibleSecondary = false;
             this._HGPermisosInforme.Name = "_HGPermisosInforme";
             this._HGPermisosInforme.Panel.Controls.Add(this._DGVPermisosInforme);
-            this._HGPermisosInforme.ValuesPrimary.Heading = global::Modulo_GestionTrabajadores.Properties.Resources.CategGrupoTrabajadoresPermisosAplic_Desc;
+            this._HGPermisosInforme.ValuesPrimary.Heading = global::Modulo_GestionTrabajadores.Properties.Resources.CategGrupoTrabajadoresPermisosInf_Desc;
             this._HGPermisosInforme.ValuesPrimary.Image = ((System.Drawing.Image)(resources.GetObject("_HGPermisosInforme.ValuesPrimary.Image")));
             // 
             // buttonSpecHeaderGroup2

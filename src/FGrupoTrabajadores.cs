@@ -1037,7 +1037,7 @@ namespace Modulo_GestionTrabajadores
             // worker's own login is removed from the list so that keeping it unchanged passes the
             // check.
             _ListaCadenas = GrupoTrabajadores.DC.PGT_Usuarios.Select(u => u.Login.ToUpper()).ToList();
-            _ListaCadenas.Remove(t.PGT_Usuario.Login.ToUpper());
+            _ListaCadenas.Remove(t.PGT_Usuario.Login?.ToUpper());
             if (VentanaPassword.MostrarDialogoUsuario(Modulo_GestionTrabajadores.Properties.Resources.InformacionAccesoDe,t.PGT_Usuario, _ListaCadenas, true))
             {
                 // The password is encrypted only when the dialog is accepted and a new password
@@ -1256,7 +1256,9 @@ namespace Modulo_GestionTrabajadores
 
         private void EliminarPermiso(string centroId)
         {
-            PGT_PermisosMulticentro_Perfil permiso = GrupoTrabajadores.DC.PGT_PermisosMulticentro_Perfils.FirstOrDefault(x => x.CentroId == centroId && x.PerfilId ==GrupoTrabajadores.GrupoActual.ID);
+            // A centre ticked since the last save is still a pending insert, which the delete cancels.
+            PGT_PermisosMulticentro_Perfil permiso = GrupoTrabajadores.DC.GetChangeSet().Inserts.OfType<PGT_PermisosMulticentro_Perfil>().FirstOrDefault(x => x.CentroId == centroId)
+                ?? GrupoTrabajadores.DC.PGT_PermisosMulticentro_Perfils.FirstOrDefault(x => x.CentroId == centroId && x.PerfilId ==GrupoTrabajadores.GrupoActual.ID);
             GrupoTrabajadores.DC.PGT_PermisosMulticentro_Perfils.DeleteOnSubmit(permiso);
         }
 

@@ -97,7 +97,7 @@ namespace Modulo_GestionTrabajadores
                 // This screen name is a fixed literal, so it stays the same in every interface
                 // language.
                 NApartado.Nombre = "Tipos de trabajador";
-                NApartado.Descripcion = global::Modulo_GestionTrabajadores.Properties.Resources.ApartadoTrabajador_DescripcionApartado;
+                NApartado.Descripcion = global::Modulo_GestionTrabajadores.Properties.Resources.ConfiguracionTipoTrabajador;
                 NApartado.Imagen = global::PAComun.Properties.Resources.Apartado_TipoTrabajadores;
                 NApartado.ID = 1003; // 2 digitos, modulo, 2 digitos de apartado
                 NApartado.ClaseFormulario = typeof(FConfigTiposTrabajador);
@@ -108,7 +108,7 @@ namespace Modulo_GestionTrabajadores
                 //Apartado Configuración de Trabajador (4)
                 NApartado = new PGNucleo.PGApartado();
                 NApartado.Nombre = global::Modulo_GestionTrabajadores.Properties.Resources.ApartadoConfigTrabajador_TituloApartado;
-                NApartado.Descripcion = global::Modulo_GestionTrabajadores.Properties.Resources.ApartadoGrupoTrabajadores_DescripcionApartado;
+                NApartado.Descripcion = global::Modulo_GestionTrabajadores.Properties.Resources.ApartadoConfigTrabajador_DescripcionApartado;
                 NApartado.Imagen = global::PAComun.Properties.Resources.Apartado_ConfiguracionGestionTrabajadores;
                 NApartado.ID = 1004; // 2 digitos, modulo, 2 digitos de apartado
                 NApartado.ClaseFormulario = typeof(FConfiguracion);

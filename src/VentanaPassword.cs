@@ -90,7 +90,7 @@ namespace Modulo_GestionTrabajadores
             {
                 // Com no hay cambios, vemos si el usuario y
                 // el password han cambiado
-                if (user.Login == (GCUsuario["Login"].Valor).ToString() && user.Password == GCUsuario["Password"].Valor.ToString())
+                if (user.Login == (GCUsuario["Login"].Valor)?.ToString() && user.Password == GCUsuario["Password"].Valor?.ToString())
                     Resultado = false;
                 else
                     GCUsuario.LeerDatosDeControles();

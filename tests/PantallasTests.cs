@@ -105,6 +105,14 @@ namespace Modulo_GestionTrabajadores.Tests
             Assert.Empty(Entorno.Eventos(() => Assert.True(v.Guardar())));
             Assert.Equal(PGContraseña.Encriptar("clave"), Leer<string>("SELECT Password FROM PGT_Usuario WHERE Login = 'marta'").Single());
 
+            // Sin login: el diálogo lo acepta vacío y se vuelve a abrir para ese miembro.
+            E.Responder = f => Aceptar(f, ("Login", ""), ("Password", ""), ("Repetir", ""));
+            Pulsar(v, "_PanelTrabajadores", "BotonEditar");
+            Assert.Null(rejilla.Rows[0].Cells["Col_Usuario"].Value);
+            E.Responder = f => DialogResult.Cancel;
+            rejilla.CurrentCell = rejilla.Rows[0].Cells["Col_Nombre"];
+            Pulsar(v, "_PanelTrabajadores", "BotonEditar");
+
             E.Responder = null;
             rejilla.CurrentCell = rejilla.Rows[0].Cells["Col_Nombre"];
             Pulsar(v, "_PanelTrabajadores", "BotonEliminar");
@@ -158,6 +166,18 @@ namespace Modulo_GestionTrabajadores.Tests
             Assert.Equal(2, eventos.Count(l => l.StartsWith("Evento PAEvento_RecursoAsignado: IDPersonaAnterior=" + id + "; IDPersonaActual=" + id + ";")));
             Assert.Contains("Evento PGEvento_PinModificado: AntiguoPIN=1234; NuevoPIN=4321; IDTrabajador=" + id + "; NombreTrabajador=Pedro Sanz Ruiz", eventos);
             v.Close();
+
+            // Un trabajador nuevo guardado dos veces en la misma entidad, sin volver a cargarlo.
+            using (var et = new Entidad_Trabajador())
+            {
+                et.NuevoBD();
+                et.TrabajadorActual.PAC_Persona.Nombre = "Rosa";
+                et.TrabajadorActual.PAC_Persona.Apellido1 = "Gil";
+                et.GuardarBD();
+                et.TrabajadorActual.PAC_Persona.Apellido2 = "Mora";
+                et.GuardarBD();
+                Assert.Equal("Rosa Gil Mora", Leer<string>("SELECT NombreCompleto FROM PAC_Persona WHERE ID = {0}", et.ID).Single());
+            }
         }
 
         [Fact]

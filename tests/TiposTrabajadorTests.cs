@@ -56,9 +56,9 @@ namespace Modulo_GestionTrabajadores.Tests
             Assert.Equal(new[] { "Dirección", "Profesor", "Administración", "Cuidador" }, v.Categorias.Select(c => c.Titulo));
             Assert.Empty(Guardar(v));
 
-            // Un permiso marcado solo, sin cambiar el menú, se guarda aunque no mande evento.
+            // Un permiso marcado solo, sin cambiar el menú, se guarda y avisa.
             Assert.Equal(true, MarcarPermisoTerminal(Tipo(v, 1), -4).Value);
-            Assert.Empty(Guardar(v));
+            Assert.Equal(new[] { "ConfigPermisosTerminalQueHabilitanEsconden" }, Guardar(v));
             using (var dc = new BDDataContext())
                 Assert.True(dc.SBA_PantallaTactilPermiso_TipoTrabajadors.Single(p => p.IDTipoTrabajador == 2 && p.IDTipoPermisoPantallaTactil == -4).Activo);
 
@@ -102,6 +102,10 @@ namespace Modulo_GestionTrabajadores.Tests
                     Assert.All(avanzados, p => Assert.Equal(activo, p.Permiso));
                 }
             }
+            // Un cambio sólo de consola, leído de los controles, cuenta como cambio pendiente.
+            Clic(consola, columna, fila);
+            v.LeerDatosDeControles();
+            Assert.True(v.HayDatosModificados());
             v.Close();
         }
 

@@ -118,6 +118,10 @@ namespace Modulo_GestionTrabajadores.Tests
                 Assert.Equal(new[] { "Ana García", "Carmen Ruiz" }, f.Resultados.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Trabajador"].Value));
                 Assert.True(f.Resultados.Columns["Talla"].Visible);
                 Assert.False(f.Resultados.Columns["IDTrabajador"].Visible);
+                // Ana y Carmen tienen el mismo puesto: cada fila se identifica por su trabajador.
+                foreach (DataGridViewRow r in f.Resultados.Rows)
+                    r.Selected = true;
+                Assert.Equal(new[] { 2, 4 }, f.Elegidos());
                 ((DateTimePicker)f.Controls.Find("@Fecha", true).Single()).Checked = false;
                 f.BotonBuscar.PerformClick();
                 Assert.Single(E.Mensajes);

@@ -26,6 +26,7 @@ namespace Modulo_GestionTrabajadores.Properties
         internal static string Acciones_Apartado_PermiteCambiarEstadoBaja => Texto();
         internal static string Acciones_Apartado_Seguridad => Texto();
         internal static string Alta => Texto();
+        internal static string ApartadoConfigTrabajador_DescripcionApartado => Texto();
         internal static string ApartadoConfigTrabajador_GestionTipos => Texto();
         internal static string ApartadoConfigTrabajador_GestionTipos_Desc => Texto();
         internal static string ApartadoConfigTrabajador_InformacionPersonalizada => Texto();

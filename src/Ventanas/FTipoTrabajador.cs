@@ -288,11 +288,13 @@ namespace Modulo_GestionTrabajadores.Ventanas
         {
             // Changes are measured as the difference in pending change-set entries. For example, 3
             // before and 5 after means modified. An entity already pending as an update adds
-            // nothing when it is changed again.
+            // nothing when it is changed again, so a permission ticked in the permission list
+            // (written at once) counts while its update for this worker type is pending.
             int contadorCambios = GetContadorCambios();
             LeerParametrosDeControl();
             LeerOrdenPermisosPantallaTactilEnControl();
-            _HayDatosModificadosEnPermisosDeTerminal = contadorCambios != (GetContadorCambios());
+            _HayDatosModificadosEnPermisosDeTerminal = contadorCambios != (GetContadorCambios())
+                || DC.GetChangeSet().Updates.OfType<BD.SBA_PantallaTactilPermiso_TipoTrabajador>().Any(x => x.IDTipoTrabajador == TipoTrabajador.ID);
         }
         private void LeerOrdenPermisosPantallaTactilEnControl()
         {
@@ -627,6 +629,8 @@ namespace Modulo_GestionTrabajadores.Ventanas
             // Column 1 is the permission combo. The position text column has no combo control.
             if (_DGVMenuPermisosTerminal.CurrentCell.ColumnIndex == 1)
             {
+                // The grid reuses its editing control, so the handler is removed before it is added.
+                (e.Control as ComboBox).KeyDown -= new KeyEventHandler(_DGVMenuPermisosTerminal_KeyDown);
                 (e.Control as ComboBox).KeyDown += new KeyEventHandler(_DGVMenuPermisosTerminal_KeyDown);
             }
         }
