@@ -40,14 +40,14 @@ namespace Modulo_GestionTrabajadores
                 Retorno.CamposBusqueda.Add(new PGCampoBusqueda_Cadena("Usuario", Properties.Resources.Usuario)
                 {
                     Obligatorio = false,
-                    TextoAyuda = Properties.Resources.Modulo_GestionTrabajadores_EscribaElNombreDelTrabajadorQueRalizoLaAccion,
+                    TextoAyuda = Properties.Resources.Modulo_GestionTrabajadores_EscribaElNombreDelTrabajadorQueRealizoLaAccion,
                     Configurable = true
                 });
 
                 Retorno.CamposBusqueda.Add(new PGCampoBusqueda_Cadena("Objeto", Properties.Resources.Modulo_GestionTrabajadores_Objeto)
                 {
                     Obligatorio = false,
-                    TextoAyuda = Properties.Resources.Modulo_GestionTrabajadores_EscribaElNombreDelObjetoSobreElQueSeRealizoLaAccionNombreDelClienteContactoTrabajdor,
+                    TextoAyuda = Properties.Resources.Modulo_GestionTrabajadores_EscribaElNombreDelObjetoSobreElQueSeRealizoLaAccionNombreDelClienteContactoTrabajador,
                     Configurable = true
                 });
 
@@ -124,7 +124,7 @@ namespace Modulo_GestionTrabajadores
                 Retorno.CamposResultado.Add(new PGCampoResultado("FechaAlta", Properties.Resources.Buscador_CampoFechaAlta, true));
                 Retorno.CamposResultado.Add(new PGCampoResultado("FechaBaja", Properties.Resources.Buscador_CampoFechaBaja, true));
                 Retorno.CamposResultado.Add(new PGCampoResultado("PuestoTrabajo", Properties.Resources.Buscador_CampoPuestoTrabajo, true));
-                Retorno.CamposResultado.Add(new PGCampoResultado("ObservacionesContrato", Properties.Resources.BuscadoresModuloTrabajadores_ObservacionesDelContato, true));
+                Retorno.CamposResultado.Add(new PGCampoResultado("ObservacionesContrato", Properties.Resources.BuscadoresModuloTrabajadores_ObservacionesDelContrato, true));
 
                 Retorno.CampoOrden = "Trabajador";
                 // Rows are identified by worker, the same key as the custom information.

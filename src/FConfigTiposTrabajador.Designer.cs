@@ -52,7 +52,7 @@ namespace Modulo_GestionTrabajadores
                 control.TipoTrabajador = tt;
                 control.DC = _DC;
                 control.CargarDatos();
-                GetCateriaPorTipoTrabajador((SBA_TipoTrabajador.EnumTipoSistema)tt.ID).Titulo = tt.Nombre;
+                GetCategoriaPorTipoTrabajador((SBA_TipoTrabajador.EnumTipoSistema)tt.ID).Titulo = tt.Nombre;
             }
             Application.DoEvents();
         }
@@ -157,7 +157,7 @@ namespace Modulo_GestionTrabajadores
         }
         private FTipoTrabajador CargarControlesAsociadosATipoTrabajador(SBA_TipoTrabajador.EnumTipoSistema tipoTrabajador)
         {
-            var c = GetCateriaPorTipoTrabajador(tipoTrabajador);
+            var c = GetCategoriaPorTipoTrabajador(tipoTrabajador);
 
             var cont = new FTipoTrabajador();
             cont.TopLevel = false;
@@ -168,7 +168,7 @@ namespace Modulo_GestionTrabajadores
             return cont;
         }
 
-        private PGVentana.PGCategoriaVentana GetCateriaPorTipoTrabajador(SBA_TipoTrabajador.EnumTipoSistema tipoTrabajador)
+        private PGVentana.PGCategoriaVentana GetCategoriaPorTipoTrabajador(SBA_TipoTrabajador.EnumTipoSistema tipoTrabajador)
         {
             switch (tipoTrabajador)
             {

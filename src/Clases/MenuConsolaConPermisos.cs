@@ -50,7 +50,7 @@ namespace Modulo_GestionTrabajadores.Clases
         /// Only updates rows that already exist; it never inserts, and nothing is written until the
         /// caller submits the context.
         /// </summary>
-        public void GuardarPemisosConsolaEnBD(BDDataContext dc, Int32 idTipoTrabajador)
+        public void GuardarPermisosConsolaEnBD(BDDataContext dc, Int32 idTipoTrabajador)
         {
             // Guardamos el permiso del menú
             var menu = dc.SBA_Consola_Menu_TipoTrabajadors.FirstOrDefault(x => x.IDMenu == IDMenu && x.IDTipoTrabajador == idTipoTrabajador);

@@ -76,7 +76,7 @@ namespace Modulo_GestionTrabajadores.Properties
         internal static string Buscador_CampoNombre => Texto();
         internal static string Buscador_CampoPuestoTrabajo => Texto();
         internal static string Buscador_Descripcion => Texto();
-        internal static string BuscadoresModuloTrabajadores_ObservacionesDelContato => Texto();
+        internal static string BuscadoresModuloTrabajadores_ObservacionesDelContrato => Texto();
         internal static string CategGrupoTrabajadoresInfoBasica => Texto();
         internal static string CategGrupoTrabajadoresInfoBasica_Desc => Texto();
         internal static string CategGrupoTrabajadoresPermisosAplic => Texto();
@@ -128,8 +128,8 @@ namespace Modulo_GestionTrabajadores.Properties
         internal static string ListaTrabajadores => Texto();
         internal static string Modulo_GestionTrabajadores_Accion => Texto();
         internal static string Modulo_GestionTrabajadores_Apartado => Texto();
-        internal static string Modulo_GestionTrabajadores_EscribaElNombreDelObjetoSobreElQueSeRealizoLaAccionNombreDelClienteContactoTrabajdor => Texto();
-        internal static string Modulo_GestionTrabajadores_EscribaElNombreDelTrabajadorQueRalizoLaAccion => Texto();
+        internal static string Modulo_GestionTrabajadores_EscribaElNombreDelObjetoSobreElQueSeRealizoLaAccionNombreDelClienteContactoTrabajador => Texto();
+        internal static string Modulo_GestionTrabajadores_EscribaElNombreDelTrabajadorQueRealizoLaAccion => Texto();
         internal static string Modulo_GestionTrabajadores_Fecha => Texto();
         internal static string Modulo_GestionTrabajadores_FechaEnLaQueSeBuscaranLosTrabajadoresActivos => Texto();
         internal static string Modulo_GestionTrabajadores_InformeDeAuditoriaDescripcion => Texto();

@@ -762,7 +762,7 @@ namespace Modulo_GestionTrabajadores.Ventanas
             int contadorCambios = GetContadorCambios();
             foreach (MenuConsolaConPermisos item in _PermisosConsola)
             {
-                item.GuardarPemisosConsolaEnBD(DC, TipoTrabajador.ID);
+                item.GuardarPermisosConsolaEnBD(DC, TipoTrabajador.ID);
             }
             _HayDatosModificadosEnPermisosDeConsola = contadorCambios != (GetContadorCambios());
         }
