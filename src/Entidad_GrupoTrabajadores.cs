@@ -147,33 +147,33 @@ namespace Modulo_GestionTrabajadores
         {
             get
             {
-                var sencCamposBusqueda = new PGConfigBuscadorSQL(QueryGrupoTrabajadores)
+                var Retorno = new PGConfigBuscadorSQL(QueryGrupoTrabajadores)
                 {
                     Titulo = Properties.Resources.ApartadoGrupoTrabajadores_BuscadorTitulo,
                     Descripcion = Properties.Resources.Buscador_Descripcion,
                 };
                 // Each search field name has to match a column alias in QueryGrupoTrabajadores.
-                sencCamposBusqueda.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_Cadena("Nombre", Properties.Resources.Buscador_CampoNombre), Properties.Resources.Entidad_GrupoTrabajador_IntroduzcaElNombreDelGrupoDeTrabajadoresOUnaParte));
-                sencCamposBusqueda.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_Cadena("Descripcion", Properties.Resources.Buscador_CampoDescripcion), Properties.Resources.Entidad_GrupoTrabajador_IntroduzcaLaDescripcionDelGrupoDeTrabajadoresOUnaParte));
-                sencCamposBusqueda.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_SiNo("EsSupervisorLocal", Properties.Resources.SupervisorLocal)));
-                sencCamposBusqueda.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_SiNo("EsSupervisorGlobal", Properties.Resources.SupervisorGlobal)));
-                sencCamposBusqueda.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_ComboBox("IDTipoTrabajador", Properties.Resources.TipoTrabajador, null, PGCampoBusqueda.TipoOperadorCampoBusqueda.Igual, typeof(SBA_TipoTrabajador), "ID", "Nombre")));
+                Retorno.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_Cadena("Nombre", Properties.Resources.Buscador_CampoNombre), Properties.Resources.Entidad_GrupoTrabajador_IntroduzcaElNombreDelGrupoDeTrabajadoresOUnaParte));
+                Retorno.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_Cadena("Descripcion", Properties.Resources.Buscador_CampoDescripcion), Properties.Resources.Entidad_GrupoTrabajador_IntroduzcaLaDescripcionDelGrupoDeTrabajadoresOUnaParte));
+                Retorno.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_SiNo("EsSupervisorLocal", Properties.Resources.SupervisorLocal)));
+                Retorno.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_SiNo("EsSupervisorGlobal", Properties.Resources.SupervisorGlobal)));
+                Retorno.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_ComboBox("IDTipoTrabajador", Properties.Resources.TipoTrabajador, null, PGCampoBusqueda.TipoOperadorCampoBusqueda.Igual, typeof(SBA_TipoTrabajador), "ID", "Nombre")));
                 // CampoID "ID" is the column used to open the selected group.
-                sencCamposBusqueda.CampoID = "ID";
+                Retorno.CampoID = "ID";
                 // The ID columns are in the result but hidden, because the search depends on them.
-                sencCamposBusqueda.CamposResultado.Add(new PGCampoResultado("ID", "ID", false));
-                sencCamposBusqueda.CamposResultado.Add(new PGCampoResultado("Nombre", Properties.Resources.Buscador_CampoNombre));
-                sencCamposBusqueda.CamposResultado.Add(new PGCampoResultado("Descripcion", Properties.Resources.Buscador_CampoDescripcion));
-                sencCamposBusqueda.CamposResultado.Add(new PGCampoResultado("IDTipoTrabajador", "IDTipoTrabajador", false));
-                sencCamposBusqueda.CamposResultado.Add(new PGCampoResultado("TipoTrabajador", Properties.Resources.TipoTrabajador));
-                sencCamposBusqueda.CamposResultado.Add(new PGCampoResultado("EsSupervisorLocal", Properties.Resources.SupervisorLocal));
-                sencCamposBusqueda.CamposResultado.Add(new PGCampoResultado("EsSupervisorGlobal", Properties.Resources.SupervisorGlobal));
+                Retorno.CamposResultado.Add(new PGCampoResultado("ID", "ID", false));
+                Retorno.CamposResultado.Add(new PGCampoResultado("Nombre", Properties.Resources.Buscador_CampoNombre));
+                Retorno.CamposResultado.Add(new PGCampoResultado("Descripcion", Properties.Resources.Buscador_CampoDescripcion));
+                Retorno.CamposResultado.Add(new PGCampoResultado("IDTipoTrabajador", "IDTipoTrabajador", false));
+                Retorno.CamposResultado.Add(new PGCampoResultado("TipoTrabajador", Properties.Resources.TipoTrabajador));
+                Retorno.CamposResultado.Add(new PGCampoResultado("EsSupervisorLocal", Properties.Resources.SupervisorLocal));
+                Retorno.CamposResultado.Add(new PGCampoResultado("EsSupervisorGlobal", Properties.Resources.SupervisorGlobal));
                 // FirstOrDefault would return null if these fields were removed above, so the
                 // field list and these tweaks have to change together.
-                sencCamposBusqueda.CamposResultado.FirstOrDefault(x => x.Campo == "Descripcion").FillEnDGV = true;
-                sencCamposBusqueda.CamposResultado.FirstOrDefault(x => x.Campo == "Nombre").Longitud = 15;
-                sencCamposBusqueda.CamposResultado.FirstOrDefault(x => x.Campo == "TipoTrabajador").Longitud = 15;
-                return sencCamposBusqueda;
+                Retorno.CamposResultado.FirstOrDefault(x => x.Campo == "Descripcion").FillEnDGV = true;
+                Retorno.CamposResultado.FirstOrDefault(x => x.Campo == "Nombre").Longitud = 15;
+                Retorno.CamposResultado.FirstOrDefault(x => x.Campo == "TipoTrabajador").Longitud = 15;
+                return Retorno;
             }
         }
         #endregion

@@ -1078,14 +1078,14 @@ namespace Modulo_GestionTrabajadores
         private bool MostrarDialogoPuestoTrabajo(string titulo,TRA_PuestoTrabajo puesto)
         {
             PGDialogoModal pgVentanaPuesto = new PGDialogoModal();
-            GestorClase Almacen=new GestorClase();
+            GestorClase GCPuesto=new GestorClase();
             GestorClase.OrigenDatos_Objeto origen = new GestorClase.OrigenDatos_Objeto();
             origen.ClaseOrigen = typeof(TRA_PuestoTrabajo);
             origen.Objeto = puesto;
-            Almacen.SuspenderRepintado = true;
-            Almacen.OrigenDatos = origen;
-            Almacen.RegenerarConfiguracionDefecto();
-            foreach (GestorClase.Campo c in Almacen.Configuracion)
+            GCPuesto.SuspenderRepintado = true;
+            GCPuesto.OrigenDatos = origen;
+            GCPuesto.RegenerarConfiguracionDefecto();
+            foreach (GestorClase.Campo c in GCPuesto.Configuracion)
             {
                 if ((c.Nombre == "ID") || (c.Nombre == "IDGrupoTrabajador"))
                 {
@@ -1109,10 +1109,10 @@ namespace Modulo_GestionTrabajadores
                 }
             }
 
-            Almacen.ActualizarPosicionCampos();
-            Almacen.EscribirDatosEnControles();
-            Almacen.ValidarCampo +=new GestorClase.Delegate_ValidarCampo(_GCPuesto_ValidarCampo);
-            Almacen.SuspenderRepintado = false;
+            GCPuesto.ActualizarPosicionCampos();
+            GCPuesto.EscribirDatosEnControles();
+            GCPuesto.ValidarCampo +=new GestorClase.Delegate_ValidarCampo(_GCPuesto_ValidarCampo);
+            GCPuesto.SuspenderRepintado = false;
             // _ListaCadenas is shared with the login check. It is rebuilt here, just before the
             // dialog opens, for _GCPuesto_ValidarCampo to use. The position's own name is excluded
             // so that editing without renaming passes. Unlike logins, this comparison is
@@ -1122,7 +1122,7 @@ namespace Modulo_GestionTrabajadores
             //Creamos la ventana:
             pgVentanaPuesto.OnAceptar += new PGDialogoModal.Delegate_General(VentanaPuesto_OnAceptar);
             pgVentanaPuesto.BackColor = Color.White;
-            bool res= pgVentanaPuesto.Mostrar(titulo, "", Almacen);
+            bool res= pgVentanaPuesto.Mostrar(titulo, "", GCPuesto);
             // The dialog is disposed here because it is created for every call.
             pgVentanaPuesto.Dispose();
             return (res);

@@ -39,10 +39,10 @@ namespace Modulo_GestionTrabajadores
 
             // Extra field with no matching property on PGT_Usuario. It must be added before the
             // loop so the loop can set its label and mark it as a password.
-            var padreRepetir = new GestorClase.CampoTexto() { Nombre = "Repetir" };
+            var campoRepetir = new GestorClase.CampoTexto() { Nombre = "Repetir" };
 
             // Añadimos el campo para repetir la contraseña
-            GCUsuario.Configuracion.Add(padreRepetir);
+            GCUsuario.Configuracion.Add(campoRepetir);
 
             foreach (GestorClase.Campo c in GCUsuario.Configuracion)
             {
@@ -65,11 +65,11 @@ namespace Modulo_GestionTrabajadores
                 }
                 else if (c.Nombre == "Repetir")
                 {
-                    // padreRepetir is the same object as c here, so setting it directly avoids a
+                    // campoRepetir is the same object as c here, so setting it directly avoids a
                     // cast.
-                    padreRepetir.Etiqueta = Properties.Resources.ApartadoTrabajador_RepetirContraseña;
-                    padreRepetir.TextoAyuda = Properties.Resources.ApartadoTrabajador_RepetirContraseña_Desc;
-                    padreRepetir.Password = true;
+                    campoRepetir.Etiqueta = Properties.Resources.ApartadoTrabajador_RepetirContraseña;
+                    campoRepetir.TextoAyuda = Properties.Resources.ApartadoTrabajador_RepetirContraseña_Desc;
+                    campoRepetir.Password = true;
                 }
             }
 
