@@ -104,7 +104,7 @@ namespace Modulo_GestionTrabajadores
                         // The chained assignment puts the same person ID in both the previous and
                         // current fields, so each resource is re-announced under its own owner and
                         // listeners pick up the new name.
-                        int? IDPersonaAnterior = EventoNotificacionCambio.IDPersonaAnterior = EventoNotificacionCambio.IDPersonaActual = _TrabajadorActual.IDPersona;
+                        EventoNotificacionCambio.IDPersonaAnterior = EventoNotificacionCambio.IDPersonaActual = _TrabajadorActual.IDPersona;
                         EventoNotificacionCambio.IDRecurso = r.ID;
                         EventoNotificacionCambio.IDTipoRecurso = r.IDTipoRecurso;
                         PGNucleo.PGFContenedorCliente.IContenedorCliente.EnviarEventoAlServidor(EventoNotificacionCambio);

@@ -474,8 +474,6 @@ namespace Modulo_GestionTrabajadores
                 // leemos los datos
                 wControl.LeerDatosDeControles();
 
-                TRA_ContratoTrabajador wContrato = (wControl.Objeto as TRA_ContratoTrabajador);
-
                 return true;
             }
             else

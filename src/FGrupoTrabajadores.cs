@@ -427,11 +427,11 @@ namespace Modulo_GestionTrabajadores
                 bool Check = GrupoTrabajadores.GrupoActual.BuscarPermisoEspecial(perm.ID) != null;
                 if (Check)
                 {
-                    ModificarPermiso(dgv, fila, _ColumnaPermisoInforme, CheckState.Checked, true);
+                    ModificarPermiso(dgv, fila, _ColumnaPermisoEspecial, CheckState.Checked, true);
                 }
                 else
                 {
-                    ModificarPermiso(dgv, fila, _ColumnaPermisoInforme, CheckState.Unchecked, true);
+                    ModificarPermiso(dgv, fila, _ColumnaPermisoEspecial, CheckState.Unchecked, true);
                 }
             }
         }
@@ -1125,7 +1125,7 @@ namespace Modulo_GestionTrabajadores
             bool res= pgVentanaPuesto.Mostrar(titulo, "", GCPuesto);
             // The dialog is disposed here because it is created for every call.
             pgVentanaPuesto.Dispose();
-            return (res);
+            return res;
         }
 
         private void pgControlPanelGestion1_BotonEliminarPulsado(object sender)
@@ -1191,9 +1191,9 @@ namespace Modulo_GestionTrabajadores
         #region VENTANABUSCARPUESTO
         private bool VentanaPuesto_OnAceptar(object sender)
         {
-            if (((((sender as PGDialogoModal).Control) as GestorClase).ValidarCampos()))
+            if (((sender as PGDialogoModal).Control as GestorClase).ValidarCampos())
             {
-                ((((sender as PGDialogoModal).Control) as GestorClase)).LeerDatosDeControles();
+                ((sender as PGDialogoModal).Control as GestorClase).LeerDatosDeControles();
                 return true;
             }
             return false;

@@ -381,26 +381,6 @@ namespace Modulo_GestionTrabajadores.Ventanas
             }
             DC.SBA_PantallaTactilPermiso_TipoTrabajadors.FirstOrDefault(f => f.IDTipoPermisoPantallaTactil == -10 && f.IDTipoTrabajador == TipoTrabajador.ID).Activo = (bool)_GCInfo["AtenderAlarmasMedico"].Valor;
 
-            if ((bool)_GCInfo["AtenderAlarmasMedico"].Valor)
-            {
-                CrearPermisoConcedido(_ListaPermisosIDConNombre.First(x => (int)x.Valor == -10));
-            }
-            else
-            {
-                EliminarPermisoConcedido(_ListaPermisosIDConNombre.First(x => (int)x.Valor == -10));
-            }
-            DC.SBA_PantallaTactilPermiso_TipoTrabajadors.FirstOrDefault(f => f.IDTipoPermisoPantallaTactil == -10 && f.IDTipoTrabajador == TipoTrabajador.ID).Activo = (bool)_GCInfo["AtenderAlarmasMedico"].Valor;
-
-            if ((bool)_GCInfo["AtenderAlarmasMedico"].Valor)
-            {
-                CrearPermisoConcedido(_ListaPermisosIDConNombre.First(x => (int)x.Valor == -10));
-            }
-            else
-            {
-                EliminarPermisoConcedido(_ListaPermisosIDConNombre.First(x => (int)x.Valor == -10));
-            }
-            DC.SBA_PantallaTactilPermiso_TipoTrabajadors.FirstOrDefault(f => f.IDTipoPermisoPantallaTactil == -10 && f.IDTipoTrabajador == TipoTrabajador.ID).Activo = (bool)_GCInfo["AtenderAlarmasMedico"].Valor;
-
             //Luces
             foreach (int idPresenciaLuz in _ListaLucesPresencia.Select(x => (int)x.Valor))
             {
@@ -419,8 +399,6 @@ namespace Modulo_GestionTrabajadores.Ventanas
                 return;
             }
             
-            KryptonDataGridView dgv = (KryptonDataGridView)sender;
-
             int posicion = (int)_DGVMenuPermisosTerminal.SelectedRows[0].Tag;
 
             ParCombo parComboSeleccionado = _ListaPermisosIDConNombre.FirstOrDefault(x => (int)x.Valor == IDElementoConPermiso);
