@@ -3,12 +3,12 @@ namespace Modulo_GestionTrabajadores.Ventanas
     partial class FEditarPermisosAvanzados
     {
         /// <summary>
-        /// Variable del diseþador necesaria.
+        /// Variable del diseñador necesaria.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// Limpiar los recursos que se estÕn utilizando.
+        /// Limpiar los recursos que se estén utilizando.
         /// </summary>
         /// <param name="disposing">true si los recursos administrados se deben eliminar; false en caso contrario.</param>
         protected override void Dispose(bool disposing)
@@ -20,11 +20,11 @@ namespace Modulo_GestionTrabajadores.Ventanas
             base.Dispose(disposing);
         }
 
-        #region Cµdigo generado por el Diseþador de Windows Forms
+        #region Código generado por el Diseñador de Windows Forms
 
         /// <summary>
-        /// Mõtodo necesario para admitir el Diseþador. No se puede modificar
-        /// el contenido de este mõtodo con el editor de cµdigo.
+        /// Método necesario para admitir el Diseñador. No se puede modificar
+        /// el contenido de este método con el editor de código.
         /// </summary>
         private void InitializeComponent()
         {

@@ -63,7 +63,7 @@ namespace Modulo_GestionTrabajadores.Ventanas
                 return;
             }
 
-            // Si es la celda de seleccién, cambiamos el valor.
+            // Si es la celda de selección, cambiamos el valor.
             if (e.ColumnIndex == _C_Consola_Avanzados_Permiso.Index)
             {
                 // The grid and this column are ReadOnly, so the tick box never flips by itself;

@@ -10,7 +10,7 @@ namespace Modulo_GestionTrabajadores.Ventanas
         /// <summary>
         /// Limpiar los recursos que se estén utilizando.
         /// </summary>
-        /// <param name="disposing">true si los recursos administrados se deben eliminar; false en caso contrario, false.</param>
+        /// <param name="disposing">true si los recursos administrados se deben eliminar; false en caso contrario.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
